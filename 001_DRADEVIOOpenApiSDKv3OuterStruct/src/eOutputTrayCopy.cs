@@ -1,0 +1,23 @@
+namespace DRADEVIO.OpenApiSDKv3.Outer.Struct {
+	[System.SerializableAttribute()]
+	public enum  eOutputTrayCopy {
+		
+		/// <summary>
+		/// The values are implicit, 0 to 5, and match the other output tray enums member for
+		/// member.
+		/// </summary>
+		Tray1,
+		
+		ElevateTray,
+		
+		Tray3,
+		
+		Tray1st_CBFN,
+
+		Tray2nd_CBFN,
+
+		Tray3rd_CBFN,
+
+		Unidentified = -1,
+	}
+}
