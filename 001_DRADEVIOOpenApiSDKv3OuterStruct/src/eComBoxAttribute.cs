@@ -1,0 +1,5 @@
+namespace DRADEVIO.OpenApiSDKv3.Outer.Struct {
+    [System.SerializableAttribute()]
+    public enum  eComBoxAttribute {
+    }
+}

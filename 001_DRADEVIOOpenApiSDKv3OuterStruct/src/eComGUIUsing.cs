@@ -1,0 +1,6 @@
+namespace DRADEVIO.OpenApiSDKv3.Outer.Struct {
+    [System.SerializableAttribute()]
+    public enum  eComGUIUsing {
+        NOTUSEGUI = 0,
+    }
+}

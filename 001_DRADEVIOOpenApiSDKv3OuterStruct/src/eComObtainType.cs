@@ -1,0 +1,6 @@
+namespace DRADEVIO.OpenApiSDKv3.Outer.Struct {
+    [System.SerializableAttribute()]
+    public enum  eComObtainType {
+        GETNUMBER = 0,
+    }
+}
