@@ -25,7 +25,7 @@ namespace ZenraRel
       // PJL stores the font as a file under 0:/OOXMLfiles. SIZE must equal the byte count of the
       // data written between the header and postString.
       string preString = "\x1B%-12345X@PJL\n@PJL FSDOWNLOAD FORMAT:BINARY NAME=\"0:/OOXMLfiles/" + fontName + "\" SIZE=" + size + "\n";
-      string postString = "\n\x1BE\x1B%-12345X";
+      string postString = "\n\u001BE\x1B%-12345X";
 
       byte[] preCmd = ToAsciiByteArray(preString);
       byte[] postCmd = ToAsciiByteArray(postString);
@@ -35,7 +35,7 @@ namespace ZenraRel
 
     public override void CreateCmdForFontDeleteOnHDD(string fileName, string fontName)
     {
-      string commandString = "\x1B%-12345X@PJL\n@PJL FSDELETE NAME=\"0:/OOXMLfiles/" + fontName + "\"\n\x1BE\x1B%-12345X";
+      string commandString = "\x1B%-12345X@PJL\n@PJL FSDELETE NAME=\"0:/OOXMLfiles/" + fontName + "\"\n\u001BE\x1B%-12345X";
       byte[] cmd = ToAsciiByteArray(commandString);
 
       CreateDeleteCmd(fileName, cmd);

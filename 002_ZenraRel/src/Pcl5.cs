@@ -77,7 +77,7 @@ namespace ZenraRel
     public override void AddCmdForFontDownloadOnHDD(string sourceFileName, string destFileName, int id, long size)
     {
       string preString = "\x1B%-12345X@PJL\n@PJL ENTER LANGUAGE = PCL\n@PJL FSDOWNLOAD FORMAT:BINARY NAME=\"0:/PCL5files/hardfonts/" + id + ".fdl\" SIZE=" + size + "\n";
-      string postString = "\n\x1BE\x1B%-12345X";
+      string postString = "\n\u001BE\x1B%-12345X";
 
       byte[] preCmd = ToAsciiByteArray(preString);
       byte[] postCmd = ToAsciiByteArray(postString);
@@ -87,9 +87,7 @@ namespace ZenraRel
 
     public override void CreateCmdForFontDeleteOnHDD(string fileName, int id, long size)
     {
-      // Deletes <id>.fnt while the download stores <id>.fdl, so this command refers to another
-      // file name than the one written.
-      string commandString = "\x1B%-12345X@PJL\n@PJL ENTER LANGUAGE = PCL\n@PJL FSDELETE NAME=\"0:/PCL5files/hardfonts/" + id + ".fnt\"\n\x1BE\x1B%-12345X";
+      string commandString = "\x1B%-12345X@PJL\n@PJL ENTER LANGUAGE = PCL\n@PJL FSDELETE NAME=\"0:/PCL5files/hardfonts/" + id + ".fdl\"\n\u001BE\x1B%-12345X";
       byte[] cmd = ToAsciiByteArray(commandString);
 
       CreateDeleteCmd(fileName, cmd);
@@ -98,7 +96,7 @@ namespace ZenraRel
     public override void AddCmdForFormDownloadOnHDD(string sourceFileName, string destFileName, int id, long size)
     {
       string preString = "\x1B%-12345X@PJL\n@PJL ENTER LANGUAGE = PCL\n@PJL FSDOWNLOAD FORMAT:BINARY NAME=\"0:/PCL5files/hardmacros/" + id + ".mac\" SIZE=" + size + "\n";
-      string postString = "\n\x1BE\x1B%-12345X";
+      string postString = "\n\u001BE\x1B%-12345X";
 
       byte[] preCmd = ToAsciiByteArray(preString);
       byte[] postCmd = ToAsciiByteArray(postString);
@@ -108,7 +106,7 @@ namespace ZenraRel
 
     public override void CreateCmdForFormDeleteOnHDD(string fileName, int id, long size)
     {
-      string commandString = "\x1B%-12345X@PJL\n@PJL ENTER LANGUAGE = PCL\n@PJL FSDELETE NAME=\"0:/PCL5files/hardmacros/" + id + ".mac\"\n\x1BE\x1B%-12345X";
+      string commandString = "\x1B%-12345X@PJL\n@PJL ENTER LANGUAGE = PCL\n@PJL FSDELETE NAME=\"0:/PCL5files/hardmacros/" + id + ".mac\"\n\u001BE\x1B%-12345X";
       byte[] cmd = ToAsciiByteArray(commandString);
 
       CreateDeleteCmd(fileName, cmd);
