@@ -150,7 +150,7 @@ namespace ZenraRel
                     pfaFS.Write(pfaContentByte, 0, pfaContentByte.Length);
                     if (actRead > 1)
                     {
-                        AddCLandLF(pfaFS, pfbContentByte[actRead - 1]);
+                        AddCLandLF(pfaFS, pfaContentByte[pfaContentByte.Length - 1]);
                     }
                 }
                 else if (pfbTagByte[0] == 0x80 && pfbTagByte[1] == 0x3)
@@ -280,18 +280,15 @@ namespace ZenraRel
 				if( index != -1 )
 				{
 
-					// Only the 128 chars after /FontName are parsed; CopyTo throws when fewer
-					// remain, which the catch turns into null.
-					char[] ch = new char[128];
-					str.CopyTo( index , ch , 0 , 128 );
-					string Tmp = new string(ch);
+					// Only the (at most) 128 chars from /FontName on are parsed.
+					string Tmp = str.Substring( index , Math.Min( 128 , str.Length - index ) );
 
-					string str1 = " \r\n/" ;
+					string str1 = " \t\r\n/" ;
 					char[] kugiri = str1.ToCharArray();
 					string[] strs = null;
 					strs = Tmp.Split(kugiri);
 					
-					// Keeps the first three non-empty tokens, splitting on space, CR, LF and '/'.
+					// Keeps the first three non-empty tokens, splitting on space, tab, CR, LF and '/'.
 					string[] fonts = new string[3];
 					int aryIndex=0;
 					for( int i = 0 ; i < strs.Length ; i++)
