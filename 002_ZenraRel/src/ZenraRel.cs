@@ -273,7 +273,7 @@ namespace ZenraRel
             Trace.WriteLine(string.Format("Cmd Count = {0}", tokenCmdInfoAL.Count));
             ArrayList starts = GetParamEscSeqIndexArray((byte)'&', (byte)'f', (byte)'X', (byte)'x', 0);
             Trace.WriteLine(string.Format("font header cmd Count = {0}", starts.Count));
-            ArrayList ends = GetParamEscSeqIndexArray((byte)'&', (byte)'f', (byte)'X', 10);
+            ArrayList ends = GetParamEscSeqIndexArray((byte)'&', (byte)'f', (byte)'X', (byte)'x', 1);
             Trace.WriteLine(string.Format("font header cmd Count = {0}", starts.Count));
             if (File.Exists(destFileName)) {
                 File.Delete(destFileName);
@@ -283,7 +283,7 @@ namespace ZenraRel
             long start = 0;
             if (starts.Count > 0 && (int)starts[0] < tokenCmdInfoAL.Count / 3) {
                 int index = (int)starts[0];
-                start = ((TokenCmdInfo)tokenCmdInfoAL[index]).CurOffset;
+                start = ((TokenCmdInfo)tokenCmdInfoAL[index]).NextOffset;
             }
             long remain = src.Length - start;
             if (ends.Count > 0 && (int)ends[ends.Count - 1] > tokenCmdInfoAL.Count * 2 / 3) {
@@ -302,14 +302,6 @@ namespace ZenraRel
                 remain -= size;
                 byte[] buff = new byte[size];
                 src.Read(buff, 0, size);
-                byte[] prefix = new byte[3];
-                // put back the ESC & f of a combined macro control sequence
-                if ((buff[0] != 0x1B || buff[1] != '&' || !(buff[2] == 'f')) & (starts.Count > 0 && (int)starts[0] < tokenCmdInfoAL.Count / 3)) {
-                    prefix[0] = 0x1B;
-                    prefix[1] = (byte)'&';
-                    prefix[2] = (byte)'f';
-                    dest.Write(prefix, 0, 3);
-                }
                 dest.Write(buff, 0, size);
             } while (remain >= 1);
             src.Close();
