@@ -46,8 +46,17 @@ namespace DRADEVIO.OpenApiSDKv3.Inner
 
             SOAPERR_DUPLICATE_APICALL		=-30,
             SOAPERR_INVALID_SSL             =-31,
-            SOAPERR_NOT_DEVPANEL_START      = -32
+            SOAPERR_NOT_DEVPANEL_START      = -32,
+            SOAPERR_COMMAND_FAILEDAUTHORITY = -33,/* Login: wrong administrator password */
+            SOAPERR_COMMAND_LOGOUTFAILED    = -34 /* Logout: no AuthKey to log out with */
         }
+
+        /// <summary>
+        /// Result codes of the commands that return an int: ERR_NONE is SOAPERR_OK, and ERR_UNKNOWN,
+        /// for an exception, is the same SOAPERR_INNER the other commands return then.
+        /// </summary>
+        public const int ERR_NONE = (int)ErrorCode.SOAPERR_OK;
+        public const int ERR_UNKNOWN = (int)ErrorCode.SOAPERR_INNER;
 
         private const string strNotSupport = "Command not Saported";
         private const string strTimeout = "Connection Timeout";
@@ -68,6 +77,12 @@ namespace DRADEVIO.OpenApiSDKv3.Inner
         public int Code
         {
             get { return (int)erCode; }
+        }
+
+        public SoapException(ErrorCode code)
+            : base(DetectSoapExceptionMessage(code))
+        {
+            erCode = code;
         }
 
         public SoapException(ErrorCode code, Exception innerException)

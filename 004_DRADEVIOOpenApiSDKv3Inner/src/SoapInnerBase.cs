@@ -70,6 +70,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner
         public static CFault m_Fault = new CFault();
         public static string LastOapError_FaultRequest = "";
         public static string LastOapError_ErrorDetails = "";
+        public static string LastOapError_ErrorDescription = "";
         #endregion
 
         #region メソッド
@@ -267,7 +268,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner
                 //---直前のAPIのFaultを取得する。
                 LastOapError_FaultRequest = m_Fault.detail.Result.FaultRequest;
                 LastOapError_ErrorDetails = m_Fault.detail.Result.ErrorDetails;
-                string LastOapError_ErrorDescription = "";
+                LastOapError_ErrorDescription = "";
                 if (m_Fault.detail.Result.ErrorDescription != null)
                 {
                     LastOapError_ErrorDescription = m_Fault.detail.Result.ErrorDescription;

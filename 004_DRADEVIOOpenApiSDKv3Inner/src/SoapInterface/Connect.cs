@@ -120,8 +120,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 //---直前のAPIのFaultを取得する。
                 SoapInnerBase.LastOapError_FaultRequest = m_Fault.detail.Result.FaultRequest;
                 SoapInnerBase.LastOapError_ErrorDetails = m_Fault.detail.Result.ErrorDetails;
-                string LastOapError_ErrorDescription = "";
-                if (m_Fault.detail.Result.ErrorDescription != null) LastOapError_ErrorDescription = m_Fault.detail.Result.ErrorDescription;
+                SoapInnerBase.LastOapError_ErrorDescription = "";
+                if (m_Fault.detail.Result.ErrorDescription != null) SoapInnerBase.LastOapError_ErrorDescription = m_Fault.detail.Result.ErrorDescription;
 
                 System.Diagnostics.Debug.WriteLine("LastOapError_FaultRequest = " + SoapInnerBase.LastOapError_FaultRequest);
                 System.Diagnostics.Debug.WriteLine("LastOapError_ErrorDetails = " + SoapInnerBase.LastOapError_ErrorDetails);

@@ -195,10 +195,10 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                 OutData.AppInnerInfo.AppInfo.CommType = eAppInfoCommType.None;
                                 break;
                             case "OpenApi":
-                                OutData.AppInnerInfo.AppInfo.CommType = eAppInfoCommType.OpenAPI;
+                                OutData.AppInnerInfo.AppInfo.CommType = eAppInfoCommType.OpenApi;
                                 break;
                             case "RightFax":
-                                OutData.AppInnerInfo.AppInfo.CommType = eAppInfoCommType.RightFAX;
+                                OutData.AppInnerInfo.AppInfo.CommType = eAppInfoCommType.RightFax;
                                 break;
                             default:
                                 OutData.AppInnerInfo.AppInfo.CommType = (eAppInfoCommType)(-1);
@@ -207,9 +207,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                         switch (CMessageUtility.GetNodeStr(Node, NsMgr, "/CommunicationInfo/AuthInfo/Choice"))
                         {
                             case "UseDeviceAuth":
-                                // The device value "UseDeviceAuth" maps to Shared, not to an enum
-                                // member of the same name.
-                                OutData.AppInnerInfo.AppInfo.AppCommOpenAPI.Certification = eAppCommOpenAPICertification.Shared;
+                                OutData.AppInnerInfo.AppInfo.AppCommOpenAPI.Certification = eAppCommOpenAPICertification.UseDeviceAuth;
                                 break;
                             case "Input":
                                 OutData.AppInnerInfo.AppInfo.AppCommOpenAPI.Certification = eAppCommOpenAPICertification.Input;
@@ -218,7 +216,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                 OutData.AppInnerInfo.AppInfo.AppCommOpenAPI.Certification = eAppCommOpenAPICertification.InputAgain;
                                 break;
                             case "UseDefault":
-                                OutData.AppInnerInfo.AppInfo.AppCommOpenAPI.Certification = eAppCommOpenAPICertification.Defalut;
+                                OutData.AppInnerInfo.AppInfo.AppCommOpenAPI.Certification = eAppCommOpenAPICertification.UseDefault;
                                 break;
                             case "None":
                                 OutData.AppInnerInfo.AppInfo.AppCommOpenAPI.Certification = eAppCommOpenAPICertification.None;
@@ -259,13 +257,13 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                 OutData.AppInnerInfo.AppInfo.DataTransType = eAppInfoDataTransType.None;
                                 break;
                             case "OpenApi":
-                                OutData.AppInnerInfo.AppInfo.DataTransType = eAppInfoDataTransType.OpenAPI;
+                                OutData.AppInnerInfo.AppInfo.DataTransType = eAppInfoDataTransType.OpenApi;
                                 break;
                             case "Ftp":
-                                OutData.AppInnerInfo.AppInfo.DataTransType = eAppInfoDataTransType.FTP;
+                                OutData.AppInnerInfo.AppInfo.DataTransType = eAppInfoDataTransType.Ftp;
                                 break;
                             case "Smb":
-                                OutData.AppInnerInfo.AppInfo.DataTransType = eAppInfoDataTransType.SMB;
+                                OutData.AppInnerInfo.AppInfo.DataTransType = eAppInfoDataTransType.Smb;
                                 break;
                             default:
                                 OutData.AppInnerInfo.AppInfo.DataTransType = (eAppInfoDataTransType)(-1);

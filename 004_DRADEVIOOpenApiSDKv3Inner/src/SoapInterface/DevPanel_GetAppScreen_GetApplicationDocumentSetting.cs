@@ -121,12 +121,10 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             OutData.AppInnerInfo.AppInfoProxy.FaxSetup.ResolutionFaxEnum = eEnumFaxDefault.Fine;
                             break;
                         case "SuperFine":
-                            // Device names "SuperFine" and "UltraSuperFine" map to the shortened
-                            // members SFine and USFine.
-                            OutData.AppInnerInfo.AppInfoProxy.FaxSetup.ResolutionFaxEnum = eEnumFaxDefault.SFine;
+                            OutData.AppInnerInfo.AppInfoProxy.FaxSetup.ResolutionFaxEnum = eEnumFaxDefault.SuperFine;
                             break;
                         case "UltraSuperFine":
-                            OutData.AppInnerInfo.AppInfoProxy.FaxSetup.ResolutionFaxEnum = eEnumFaxDefault.USFine;
+                            OutData.AppInnerInfo.AppInfoProxy.FaxSetup.ResolutionFaxEnum = eEnumFaxDefault.UltraSuperFine;
                             break;
                         default:
                             OutData.AppInnerInfo.AppInfoProxy.FaxSetup.ResolutionFaxEnum = (eEnumFaxDefault)(-1);

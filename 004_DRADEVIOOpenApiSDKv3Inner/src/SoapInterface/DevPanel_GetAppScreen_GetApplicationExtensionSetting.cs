@@ -98,7 +98,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     // null.
                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Index = CMessageUtility.GetNodeItemInt(item, "/ButtonInfo/Index");
                     string buttonType = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/ButtonType");
-                    // A missing ButtonType and an unknown ButtonType are both mapped to ERR, so
+                    // A missing ButtonType and an unknown ButtonType are both mapped to Unidentified, so
                     // callers cannot tell the two cases apart.
                     if (buttonType != null)
                     {
@@ -106,34 +106,34 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                         {
                             case "Hide":
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.HIDE;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.Hide;
                                     break;
                                 }
                             case "ShowDisable":
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.SHOW_DISABLE;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.ShowDisable;
                                     break;
                                 }
                             case "ShowEnable":
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.SHOW_ENABLE;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.ShowEnable;
                                     break;
                                 }
                             case "ShowEnableMandatory":
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.SHOW_ENABLE_MANDATORY;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.ShowEnableMandatory;
                                     break;
                                 }
                             default:
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.ERR;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.Unidentified;
                                     break;
                                 }
                         }
                     }
                     else
                     {
-                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.ERR;
+                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Show = eSetupItemShow.Unidentified;
                     }
                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].Title = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/Name");
                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].ThisSchema = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/Schema");
@@ -144,11 +144,11 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     {
                         switch (inputType)
                         {
-                            // For DateTime, the default and the format are each mapped to ERR when
+                            // For DateTime, the default and the format are each mapped to Unidentified when
                             // they are missing or unrecognised.
                             case "DateTime":
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.DATE_TIME;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.DateTime;
                                     string dateTimeDefault = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/DateTimeInfo/Default");
                                     if (dateTimeDefault != null)
                                     {
@@ -156,24 +156,24 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                         {
                                             case "DeviceTime":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Default = eDateTimeInfoDefault.DEVICE_TIME;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Default = eDateTimeInfoDefault.DeviceTime;
                                                     break;
                                                 }
                                             case "Undefined":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Default = eDateTimeInfoDefault.UNDEFINED;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Default = eDateTimeInfoDefault.Undefined;
                                                     break;
                                                 }
                                             default:
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Default = eDateTimeInfoDefault.ERR;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Default = eDateTimeInfoDefault.Unidentified;
                                                     break;
                                                 }
                                         }
                                     }
                                     else
                                     {
-                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Default = eDateTimeInfoDefault.ERR;
+                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Default = eDateTimeInfoDefault.Unidentified;
                                     }
                                     string dateTimeType = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/DateTimeInfo/Type");
                                     if (dateTimeType != null)
@@ -182,39 +182,39 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                         {
                                             case "Date":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.DATE;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.Date;
                                                     break;
                                                 }
                                             case "DateTime1":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.DATE_TIME1;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.DateTime1;
                                                     break;
                                                 }
                                             case "DateTime2":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.DATE_TIME2;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.DateTime2;
                                                     break;
                                                 }
                                             case "Time1":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.TIME1;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.Time1;
                                                     break;
                                                 }
                                             case "Time2":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.TIME2;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.Time2;
                                                     break;
                                                 }
                                             default:
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.ERR;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.Unidentified;
                                                     break;
                                                 }
                                         }
                                     }
                                     else
                                     {
-                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.ERR;
+                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Type = eDateTimeInfoType.Unidentified;
                                     }
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].DateTimeInfo.Message = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/DateTimeInfo/Message");
                                     break;
@@ -223,7 +223,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             // with Min greater than Max is passed through unchanged.
                             case "Numeric":
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.NUMERIC;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.Numeric;
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.Default = CMessageUtility.GetNodeItemInt(item, "/ButtonInfo/NumericInfo/Default");
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.MinimumNum = CMessageUtility.GetNodeItemInt(item, "/ButtonInfo/NumericInfo/Min");
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.MaximumNum = CMessageUtility.GetNodeItemInt(item, "/ButtonInfo/NumericInfo/Max");
@@ -234,43 +234,43 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                         {
                                             case "Asterisk":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.ASTERISK;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.Asterisk;
                                                     break;
                                                 }
                                             case "HideSpacePad":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.HIDE_SPACE_PAD;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.HideSpacePad;
                                                     break;
                                                 }
                                             case "Normal":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.NORMAL;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.Normal;
                                                     break;
                                                 }
                                             case "NormalSpacePad":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.NORMAL_SPACE_PAD;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.NormalSpacePad;
                                                     break;
                                                 }
                                             default:
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.ERR;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.Unidentified;
                                                     break;
                                                 }
                                         }
                                     }
                                     else
                                     {
-                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.ERR;
+                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.ShowType = eNumericInfoShowType.Unidentified;
                                     }
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].NumericInfo.Message = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/NumericInfo/Message");
                                     break;
                                 }
                             // The Selection input type reads from the EnumInfo element and is
-                            // stored as eSetupItemUI.ENUM.
+                            // stored as eSetupItemUI.Selection.
                             case "Selection":
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.ENUM;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.Selection;
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].SelectInfo.Default = CMessageUtility.GetNodeItemInt(item, "/ButtonInfo/EnumInfo/Default");
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].SelectInfo.Message = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/EnumInfo/Message");
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].SelectInfo.SelectionNum = CMessageUtility.GetNodeItemInt(item, "/ButtonInfo/EnumInfo/SelectionInfoList/ArraySize");
@@ -290,10 +290,10 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                     break;
                                 }
                             // KeyboardType and the display Type are mapped separately, and each
-                            // becomes ERR when it is missing or unrecognised.
+                            // becomes Unidentified when it is missing or unrecognised.
                             case "String":
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.STRING;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.String;
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.Default = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/StringInfo/Default");
                                     string keyboardType = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/StringInfo/KeyboardType");
                                     if (keyboardType != null)
@@ -302,24 +302,24 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                         {
                                             case "Ascii":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.KeyboardType = eStringInfoKeyboardType.ASCII;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.KeyboardType = eStringInfoKeyboardType.Ascii;
                                                     break;
                                                 }
                                             case "Device":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.KeyboardType = eStringInfoKeyboardType.DEVICE;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.KeyboardType = eStringInfoKeyboardType.Device;
                                                     break;
                                                 }
                                             default:
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.KeyboardType = eStringInfoKeyboardType.ERR;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.KeyboardType = eStringInfoKeyboardType.Unidentified;
                                                     break;
                                                 }
                                         }
                                     }
                                     else
                                     {
-                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.KeyboardType = eStringInfoKeyboardType.ERR;
+                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.KeyboardType = eStringInfoKeyboardType.Unidentified;
                                     }
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.MinimumLength = CMessageUtility.GetNodeItemInt(item, "/ButtonInfo/StringInfo/Min");
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.MaximumLength = CMessageUtility.GetNodeItemInt(item, "/ButtonInfo/StringInfo/Max");
@@ -330,34 +330,34 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                         {
                                             case "Asterisk":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.ASTERISK;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.Asterisk;
                                                     break;
                                                 }
                                             case "HideSpacePad":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.HIDE_SPACE_PAD;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.HideSpacePad;
                                                     break;
                                                 }
                                             case "Normal":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.NORMAL;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.Normal;
                                                     break;
                                                 }
                                             case "NormalSpacePad":
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.NORMAL_SPACE_PAD;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.NormalSpacePad;
                                                     break;
                                                 }
                                             default:
                                                 {
-                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.ERR;
+                                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.Unidentified;
                                                     break;
                                                 }
                                         }
                                     }
                                     else
                                     {
-                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.ERR;
+                                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.ShowType = eStringInfoShowType.Unidentified;
                                     }
                                     OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].StringInfo.Message = CMessageUtility.GetNodeItemStr(item, "/ButtonInfo/StringInfo/Message");
                                     break;
@@ -365,14 +365,14 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             // An unknown input type leaves every info block of the item untouched.
                             default:
                                 {
-                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.ERR;
+                                    OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.Unidentified;
                                     break;
                                 }
                         }
                     }
                     else
                     {
-                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.ERR;
+                        OutData.AppInnerInfo.AppInfo.SetupScrn.SetUpItem[index].UI = eSetupItemUI.Unidentified;
                     }
                     index++;
                 }

@@ -165,7 +165,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 						EscapeXml(InputData.AppInfo.SetupScrn.SetUpItem[ii].NumericInfo.Message));
 					break;
 					
-				case eSetupItemUI.SelectList :
+				case eSetupItemUI.Selection :
 					string xml_select = "";
 					// SelectionNum drives both this loop and ArraySize; it must not exceed the
 					// Selection array length.

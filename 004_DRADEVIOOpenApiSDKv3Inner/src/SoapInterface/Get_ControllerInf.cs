@@ -193,20 +193,20 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 						string s = node2.SelectNodes("//ControllerInfoList/ControllerInfo/Type/text()").Item(count).Value;
 						switch(s){
 							case "Fax":
-								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.FAX;
+								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.Fax;
 								break;
 							case "Other":
-								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.OTHER;
+								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.Other;
 								break;
 							case "Printer":
-								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.PRINTER;
+								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.Printer;
 								break;
 							case "Scanner":
-								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.SCANNER;
+								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.Scanner;
 								break;
 							default:
-								// Unrecognised type strings map to UNKNOWN rather than failing.
-								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.UNKNOWN;
+								// Unrecognised type strings map to Unidentified rather than failing.
+								OutputData.ControllerInfList.ControllerDetailList.ControllerInfo[count].Type = eControllerType.Unidentified;
 								break;
 						}
 						
@@ -250,25 +250,25 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 						string s = xmlDoc.SelectNodes("//ReportPrintList/ReportPrint/text()").Item(count2).Value;
 						switch(s){
 							case "Configuration":
-								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.CONFIGURATION;
+								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.Configuration;
 								break;
 							case "DemoPage":
-								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.DEMO_PAGE;
+								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.DemoPage;
 								break;
 							case "PCLDemoPage":
-								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.PCL_DEMO_PAGE;
+								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.PCLDemoPage;
 								break;
 							case "PclFontList":
-								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.PCL_FONT_LIST;
+								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.PclFontList;
 								break;
 							case "PSDemoPage":
-								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.PS_DEMO_PAGE;
+								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.PSDemoPage;
 								break;
 							case "PsFontList":
-								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.PS_FONT_LIST;
+								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.PsFontList;
 								break;
 							default:
-								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.UNKNOWN;
+								OutputData.ControllerInfList.ReportPrintList.ReportPrint[count2] = eReportPrint.Unidentified;
 								break;
 						}
 						count2++;
@@ -306,61 +306,61 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 						string s = node2.SelectNodes("//PdlInfoList/PdlInfo/PdlType/text()").Item(count3).Value;
 						switch(s){
 							case "Auto":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.AUTO;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Auto;
 								break;
 							case "Escp":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.EPSON;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Escp;
 								break;
 							case "Gdi":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.GDI;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Gdi;
 								break;
 							case "Installed":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.INSTALLED;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Installed;
 								break;
 							case "Kcpdl":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.KYOCERA;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Kcpdl;
 								break;
 							case "LinePrinter":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.LINE_PRINTER;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.LinePrinter;
 								break;
 							case "lpds":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.LPDS;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.lpds;
 								break;
 							case "Pcl":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.PCL;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Pcl;
 								break;
 							case "PclXl":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.PCL_XL;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.PclXl;
 								break;
 							case "Pdf":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.PDF;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Pdf;
 								break;
 							case "Ppml":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.PPML;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Ppml;
 								break;
 							case "Ps":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.PS;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Ps;
 								break;
 							case "Tiff":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.TIFF;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Tiff;
 								break;
 							default:
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.UNKNOWN;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].PdlType = ePdlType.Unidentified;
 								break;
 						}
 						OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].Version = 
 							node2.SelectNodes("//PdlInfoList/PdlInfo/Version/text()").Item(count3).Value;
-						// Only two controller names are known; anything else becomes UNKNOWN.
+						// Only two controller names are known; anything else becomes Unidentified.
 						string s2 = node2.SelectNodes("//PdlInfoList/PdlInfo/ControllerInfo/text()").Item(count3).Value;
 						switch(s2){
 							case "Emperor":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].ControllerInfo = eControllerInfo.EMPEROR;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].ControllerInfo = eControllerInfo.Emperor;
 								break;
 							case "Peerless":
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].ControllerInfo = eControllerInfo.PEERLESS;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].ControllerInfo = eControllerInfo.Peerless;
 								break;
 							default:
-								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].ControllerInfo = eControllerInfo.UNKNOWN;
+								OutputData.ControllerInfList.PdlInfoList.PdlInfo[count3].ControllerInfo = eControllerInfo.Unidentified;
 								break;
 						}
 						count3++;

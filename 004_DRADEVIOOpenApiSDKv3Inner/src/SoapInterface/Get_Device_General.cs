@@ -470,11 +470,11 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     {
                         // The enum members start with an underscore because an identifier cannot
                         // begin with a digit. The XML values themselves have no underscore prefix.
-                        case "8K_1": OutputData.GetGeneralInf.Type8K = eType8K._8K_1; break;
-                        case "8K_2": OutputData.GetGeneralInf.Type8K = eType8K._8K_2; break;
-                        case "8K_3": OutputData.GetGeneralInf.Type8K = eType8K._8K_3; break;
-                        case "8K_4": OutputData.GetGeneralInf.Type8K = eType8K._8K_4; break;
-                        case "8K_5": OutputData.GetGeneralInf.Type8K = eType8K._8K_5; break;
+                        case "8K_1": OutputData.GetGeneralInf.Type8K = eType8K.Item8K_1; break;
+                        case "8K_2": OutputData.GetGeneralInf.Type8K = eType8K.Item8K_2; break;
+                        case "8K_3": OutputData.GetGeneralInf.Type8K = eType8K.Item8K_3; break;
+                        case "8K_4": OutputData.GetGeneralInf.Type8K = eType8K.Item8K_4; break;
+                        case "8K_5": OutputData.GetGeneralInf.Type8K = eType8K.Item8K_5; break;
                         default:     OutputData.GetGeneralInf.Type8K = (eType8K)(-1); break;
                     }
                 }
@@ -486,11 +486,11 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 					String	strTmpType16K = doc.SelectSingleNode("//Type16K/text()").Value;
                     switch (strTmpType16K)
                     {
-                        case "16K_1": OutputData.GetGeneralInf.Type16K = eType16K._16K_1; break;
-                        case "16K_2": OutputData.GetGeneralInf.Type16K = eType16K._16K_2; break;
-                        case "16K_3": OutputData.GetGeneralInf.Type16K = eType16K._16K_3; break;
-                        case "16K_4": OutputData.GetGeneralInf.Type16K = eType16K._16K_4; break;
-                        case "16K_5": OutputData.GetGeneralInf.Type16K = eType16K._16K_5; break;
+                        case "16K_1": OutputData.GetGeneralInf.Type16K = eType16K.Item16K_1; break;
+                        case "16K_2": OutputData.GetGeneralInf.Type16K = eType16K.Item16K_2; break;
+                        case "16K_3": OutputData.GetGeneralInf.Type16K = eType16K.Item16K_3; break;
+                        case "16K_4": OutputData.GetGeneralInf.Type16K = eType16K.Item16K_4; break;
+                        case "16K_5": OutputData.GetGeneralInf.Type16K = eType16K.Item16K_5; break;
                         default:      OutputData.GetGeneralInf.Type16K = (eType16K)(-1);  break;
                     }
                 }

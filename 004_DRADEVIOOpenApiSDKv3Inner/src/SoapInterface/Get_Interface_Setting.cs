@@ -108,7 +108,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                         {
                             // Once Enable is true, Mode and TimeOut must be present, because a
                             // missing element gives a null node and its Value throws; an unlisted
-                            // mode text instead maps to unKnown.
+                            // mode text instead maps to Unidentified.
                             string tp_str_Mode = xml_doc.SelectSingleNode("//Physical/Parallel/Mode/text()").Value;
 
                             switch (tp_str_Mode)
@@ -123,7 +123,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                     OutputData.GetInterfaceInf.Parallel.Mode = eParallelMode.Compatible;
                                     break;
                                 default:
-                                    OutputData.GetInterfaceInf.Parallel.Mode = eParallelMode.unKnown;
+                                    OutputData.GetInterfaceInf.Parallel.Mode = eParallelMode.Unidentified;
                                     break;
                             }
 
@@ -164,7 +164,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                         if (OutputData.GetInterfaceInf.Ethernet.Enable != false)
                         {
                             // Text is matched exactly and case-sensitively, so
-                            // "ethernet10_100BaseT" falls to unKnown rather than failing.
+                            // "ethernet10_100BaseT" falls to Unidentified rather than failing.
                             string tp_str_Type = xml_doc.SelectSingleNode("//Physical/Ethernet/Type/text()").Value;
                             switch (tp_str_Type)
                             {
@@ -178,7 +178,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                     OutputData.GetInterfaceInf.Ethernet.Type = eEthernetType.Ethernet100_1000BaseT;
                                     break;
                                 default:
-                                    OutputData.GetInterfaceInf.Ethernet.Type = eEthernetType.unKnown;
+                                    OutputData.GetInterfaceInf.Ethernet.Type = eEthernetType.Unidentified;
                                     break;
                             }
 
@@ -212,7 +212,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                     OutputData.GetInterfaceInf.Ethernet.SpeedConfig = eEthernetSpeedConfig.Full_1Gbps;
                                     break;
                                 default:
-                                    OutputData.GetInterfaceInf.Ethernet.SpeedConfig = eEthernetSpeedConfig.unKnown;
+                                    OutputData.GetInterfaceInf.Ethernet.SpeedConfig = eEthernetSpeedConfig.Unidentified;
                                     break;
                             }
 
@@ -241,7 +241,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                     OutputData.GetInterfaceInf.Ethernet.CurrentSpeed = eEthernetCurrentSpeed.Full_1Gbps;
                                     break;
                                 default:
-                                    OutputData.GetInterfaceInf.Ethernet.CurrentSpeed = eEthernetCurrentSpeed.unKnown;
+                                    OutputData.GetInterfaceInf.Ethernet.CurrentSpeed = eEthernetCurrentSpeed.Unidentified;
                                     break;
                             }
 

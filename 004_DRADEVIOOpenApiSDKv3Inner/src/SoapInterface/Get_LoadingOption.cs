@@ -169,10 +169,10 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             case "Stack":
                                 OutputData.LoadingOption.Duplex.Type = eDuplexType.Stack;
                                 break;
-                            // Any unrecognised text, including an empty string, maps to Unknown
+                            // Any unrecognised text, including an empty string, maps to Unidentified
                             // and does not raise an error.
                             default:
-                                OutputData.LoadingOption.Duplex.Type = eDuplexType.Unknown;
+                                OutputData.LoadingOption.Duplex.Type = eDuplexType.Unidentified;
                                 break;
                         }
                     }
@@ -190,9 +190,9 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             case "Single":
                                 OutputData.LoadingOption.Adf.Type = eAdfType.Single;
                                 break;
-                            // Text that does not match maps to Unknown and does not throw.
+                            // Text that does not match maps to Unidentified and does not throw.
                             default:
-                                OutputData.LoadingOption.Adf.Type = eAdfType.Unknown;
+                                OutputData.LoadingOption.Adf.Type = eAdfType.Unidentified;
                                 break;
                         }
                     }
@@ -251,9 +251,9 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             case "Tray5":
                                 OutputData.LoadingOption.Input.TrayList.Tray[i].TrayID = eComTrayType.Tray5;
                                 break;
-                            // Tray names that are not listed map to Unknown.
+                            // Tray names that are not listed map to Unidentified.
                             default:
-                                OutputData.LoadingOption.Input.TrayList.Tray[i].TrayID = eComTrayType.Unknown;
+                                OutputData.LoadingOption.Input.TrayList.Tray[i].TrayID = eComTrayType.Unidentified;
                                 break;
                         }
 
@@ -280,9 +280,9 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             case "UniversalTray":
                                 OutputData.LoadingOption.Input.TrayList.Tray[i].Type = eTrayListType.UniversalTray;
                                 break;
-                            // Type text that is not recognised maps to Unknown.
+                            // Type text that is not recognised maps to Unidentified.
                             default:
-                                OutputData.LoadingOption.Input.TrayList.Tray[i].Type = eTrayListType.Unknown;
+                                OutputData.LoadingOption.Input.TrayList.Tray[i].Type = eTrayListType.Unidentified;
                                 break;
                         }
 
@@ -601,11 +601,11 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             case "Youkei6" :
                                 OutputData.LoadingOption.Input.TrayList.Tray[i].PaperSize.SizeCode = eComSizeCode.Youkei6;
                                 break;
-                            // Text that is not recognised maps to None, not Unknown, so callers
+                            // Text that is not recognised maps to Unidentified, not Unknown, so callers
                             // can tell a value the device declared unknown from one that was not
                             // understood.
                             default :
-                                OutputData.LoadingOption.Input.TrayList.Tray[i].PaperSize.SizeCode = eComSizeCode.None;
+                                OutputData.LoadingOption.Input.TrayList.Tray[i].PaperSize.SizeCode = eComSizeCode.Unidentified;
                                 break;
                         }
 

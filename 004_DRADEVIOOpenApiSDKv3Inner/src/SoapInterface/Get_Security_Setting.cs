@@ -124,9 +124,9 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             SecuritySettingOPData.GetSecurityInf.SecurityLevel = eSecurityLevel.None;
                             break;
                         // Any value other than High or None, including a different case such as
-                        // "high", becomes Other.
+                        // "high", becomes Unidentified.
                         default:
-                            SecuritySettingOPData.GetSecurityInf.SecurityLevel = eSecurityLevel.Other;
+                            SecuritySettingOPData.GetSecurityInf.SecurityLevel = eSecurityLevel.Unidentified;
                             break;
                     }
                 }

@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             try
             {
 
-                // A PdlType other than Pcl, Ps or OoXML sends no request at all and still falls
+                // A PdlType other than Pcl, Ps or Ooxml sends no request at all and still falls
                 // through to -1, leaving OutputData untouched.
                 if (InputData.PdlType == eFileInfPdlType.Pcl)
                 {
@@ -47,7 +47,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 {
                     GetFileInfo_PS(_AuthKey, InputData, ref OutputData);
                 }
-                else if (InputData.PdlType == eFileInfPdlType.OoXML)
+                else if (InputData.PdlType == eFileInfPdlType.Ooxml)
                 {
                     GetFileInfo_OOXML(_AuthKey, InputData, ref OutputData);
                 }
@@ -163,12 +163,12 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     OutputData.FileInf.FileInfo[FileInfoCount].PdlType = eDownloadFontPdlType.Pcl;
 
                     // The match is exact and case-sensitive. Any other text, such as "hdd",
-                    // becomes Unknown.
+                    // becomes Unidentified.
                     string l_Source = temp.SelectNodes("//DownloadFont/Source/text()", nsmgr).Item(FileInfoCount).Value;
                     switch (l_Source)
                     {
                         case "Hdd":
-                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.hdd;
+                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Hdd;
                             break;
 
                         case "Internal":
@@ -180,7 +180,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             break;
 
                         default:
-                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Unknown;
+                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Unidentified;
                             break;
                     }
 
@@ -291,11 +291,11 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     OutputData.FileInf.FileInfo[FileInfoCount].PdlType = eDownloadFontPdlType.Ps;
 
                     string l_Source = temp.SelectNodes("//DownloadFont/Source/text()", nsmgr).Item(FileInfoCount).Value;
-                    // Exact, case-sensitive match; unrecognised text becomes Unknown.
+                    // Exact, case-sensitive match; unrecognised text becomes Unidentified.
                     switch (l_Source)
                     {
                         case "Hdd":
-                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.hdd;
+                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Hdd;
                             break;
 
                         case "Internal":
@@ -307,7 +307,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             break;
 
                         default:
-                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Unknown;
+                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Unidentified;
                             break;
                     }
 
@@ -335,7 +335,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
         private void GetFileInfo_OOXML(string _AuthKey, cGetFileInfFontIPData InputData, ref cGetFileInfFontOPData OutputData)
         {
             string ApiName = "AppReqGetFileInfo";
-			// The request spells the language "OOXML" in capitals, unlike the enum name OoXML.
+			// The request spells the language "OOXML" in capitals, unlike the enum name Ooxml.
 			string InData = "<AppReqGetFileInfo>"
                 + "<OperatorInfo>"
                     + "<AuthKey>{0}</AuthKey>"
@@ -407,15 +407,15 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     OutputData.FileInf.FileInfo[FileInfoCount].DownloadFileID = Int64.Parse(temp.SelectNodes("//DownloadFont/DownloadFileID/text()", nsmgr).Item(FileInfoCount).Value);
                     OutputData.FileInf.FileInfo[FileInfoCount].Name = temp.SelectNodes("//DownloadFont/Name/text()", nsmgr).Item(FileInfoCount).Value;
 
-                    OutputData.FileInf.FileInfo[FileInfoCount].PdlType = eDownloadFontPdlType.OoXML;
+                    OutputData.FileInf.FileInfo[FileInfoCount].PdlType = eDownloadFontPdlType.Ooxml;
 
                     string l_Source = temp.SelectNodes("//DownloadFont/Source/text()", nsmgr).Item(FileInfoCount).Value;
                     // This switch has no "Ram" case, so a RAM-held OOXML font is reported as
-                    // Unknown.
+                    // Unidentified.
                     switch (l_Source)
                     {
                         case "Hdd":
-                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.hdd;
+                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Hdd;
                             break;
 
                         case "Internal":
@@ -423,7 +423,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             break;
 
                         default:
-                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Unknown;
+                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadFontSource.Unidentified;
                             break;
                     }
 
@@ -438,7 +438,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 xmlNodeList = null;
             }
         }
-        #endregion //GetFileInfo(eFileInfPdlType = OoXML)
+        #endregion //GetFileInfo(eFileInfPdlType = Ooxml)
 
 
     }

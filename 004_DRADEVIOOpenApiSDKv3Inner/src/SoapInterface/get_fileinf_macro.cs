@@ -139,7 +139,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 
                     string l_Source = temp.SelectNodes("//DownloadMacro/Source/text()", nsmgr).Item(FileInfoCount).Value;
                     // Macros accept only "Hdd" and "Ram"; any other text, including "Internal",
-                    // becomes Unknown.
+                    // becomes Unidentified.
                     switch (l_Source)
                     {
                         case "Hdd":
@@ -151,7 +151,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             break;
 
                         default:
-                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadMacroSource.Unknown;
+                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadMacroSource.Unidentified;
                             break;
                     }
 
@@ -257,7 +257,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     OutputData.FileInf.FileInfo[FileInfoCount].PdlType = eDownloadMacroPdlType.Ps;
 
                     string l_Source = temp.SelectNodes("//DownloadMacro/Source/text()", nsmgr).Item(FileInfoCount).Value;
-                    // Exact, case-sensitive match; unrecognised text becomes Unknown.
+                    // Exact, case-sensitive match; unrecognised text becomes Unidentified.
                     switch (l_Source)
                     {
                         case "Hdd":
@@ -269,7 +269,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                             break;
 
                         default:
-                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadMacroSource.Unknown;
+                            OutputData.FileInf.FileInfo[FileInfoCount].Source = eDownloadMacroSource.Unidentified;
                             break;
                     }
 
