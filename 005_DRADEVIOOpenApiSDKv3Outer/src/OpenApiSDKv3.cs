@@ -747,24 +747,24 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
                 OutputData.AppInfo = ((cAppInfoInner)inOutDataInnerCmd2[0]).AppInfo;
                 OutputData.AppInfoParaInf = ((cAppInfoInner)inOutDataInnerCmd2[1]).AppInfo;
 
-                // The proxy keeps the first screen as a flag: true means ExtensionSetting, false
-                // means BaseScreen.
+                // The proxy keeps the first screen as a flag: true means SetupScreenType1, false
+                // means None.
                 if (true == ((cAppInfoInner)inOutDataInnerCmd2[0]).AppInfoProxy.FirstScreenFlag)
                 {
-                    OutputData.AppInfo.FirstScreen = eAppInfoFirstScreen.ExtensionSetting;
+                    OutputData.AppInfo.FirstScreen = eAppInfoFirstScreen.SetupScreenType1;
                 }
                 else
                 {
-                    OutputData.AppInfo.FirstScreen = eAppInfoFirstScreen.BaseScreen;
+                    OutputData.AppInfo.FirstScreen = eAppInfoFirstScreen.None;
                 }
 
                 if (true == ((cAppInfoInner)inOutDataInnerCmd2[1]).AppInfoProxy.FirstScreenFlag)
                 {
-                    OutputData.AppInfoParaInf.FirstScreen = eAppInfoFirstScreen.ExtensionSetting;
+                    OutputData.AppInfoParaInf.FirstScreen = eAppInfoFirstScreen.SetupScreenType1;
                 }
                 else
                 {
-                    OutputData.AppInfoParaInf.FirstScreen = eAppInfoFirstScreen.BaseScreen;
+                    OutputData.AppInfoParaInf.FirstScreen = eAppInfoFirstScreen.None;
                 }
 
                 // ----------------------------------------------------- //
@@ -845,9 +845,9 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
                 }
 
                 // The extension settings are read only when InfoGetType is 0 and the first screen
-                // is not BaseScreen. Otherwise SetupScrn keeps what the details step produced, and
+                // is not None. Otherwise SetupScrn keeps what the details step produced, and
                 // the errcode from the document step is the one returned.
-                if (0 == OutputData.AppInfo.SetupScrn.InfoGetType && (eAppInfoFirstScreen.BaseScreen != OutputData.AppInfo.FirstScreen))
+                if (0 == OutputData.AppInfo.SetupScrn.InfoGetType && (eAppInfoFirstScreen.None != OutputData.AppInfo.FirstScreen))
                 {
                     inOutDataCmd2[0] = OutputData.AppInfo;
                     inOutDataCmd2[1] = OutputData.AppInfoParaInf;
@@ -1150,11 +1150,11 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
                 (eEnumColorModeDefault)objProxyTarget;
 
             // AppInfo.FirstScreen - DocumentSetting [YOMIKOMI MADE] 
-            if (eAppInfoFirstScreen.BaseScreen == InputData.AppInfo.FirstScreen)
+            if (eAppInfoFirstScreen.None == InputData.AppInfo.FirstScreen)
             {
                 AppInfo.AppInfoInner.AppInfoProxy.FirstScreenFlag = false;
             }
-            else if (eAppInfoFirstScreen.ExtensionSetting == InputData.AppInfo.FirstScreen)
+            else if (eAppInfoFirstScreen.SetupScreenType1 == InputData.AppInfo.FirstScreen)
             {
                 AppInfo.AppInfoInner.AppInfoProxy.FirstScreenFlag = true;
             }
@@ -1568,6 +1568,7 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
                 case -30: return (eComErrorCode)50;
                 case -31: return (eComErrorCode)51;
                 case -32: return (eComErrorCode)53;
+                case -33: return (eComErrorCode)23;
             }
             // Fallback for unlisted inner codes, so callers never receive a raw negative value.
             return eComErrorCode.Err_SDKInner;
