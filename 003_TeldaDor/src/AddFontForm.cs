@@ -632,23 +632,23 @@ namespace TeldaDor
 							// not by what the file turned out to be.
 							switch (fileFormat)
 							{
-								case eFileFormat.FileFormatERR_PCL5_GEN_FORMAT :
+								case eFileFormat.PCL5Font :
 									MessageBox.Show(FdResource.GetString("TeldaDor_String_FSWarningMsg5") + GetAddErrorFontInfo(devFontInfo), FdResource.GetString("TeldaDor_String_TITLEMessageBox"),
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 									break;
-								case eFileFormat.FileFormatERR_PS_GEN_FORMAT :
+								case eFileFormat.PCL5Form :
 									MessageBox.Show(FdResource.GetString("TeldaDor_String_FSWarningMsg6") + GetAddErrorFontInfo(devFontInfo), FdResource.GetString("TeldaDor_String_TITLEMessageBox"),
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 									break;
-								case eFileFormat.FileFormatERR_PCL5_HP_FORMAT :
+								case eFileFormat.PSType1Font :
 									MessageBox.Show(FdResource.GetString("TeldaDor_String_FSWarningMsg7") + GetAddErrorFontInfo(devFontInfo), FdResource.GetString("TeldaDor_String_TITLEMessageBox"),
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 									break;
-								case eFileFormat.FileFormatERR_PS_HP_FORMAT :
+								case eFileFormat.PSForm :
 									MessageBox.Show(FdResource.GetString("TeldaDor_String_FSWarningMsg8") + GetAddErrorFontInfo(devFontInfo), FdResource.GetString("TeldaDor_String_TITLEMessageBox"),
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 									break;
-								case eFileFormat.FileFormatERR_OOXML :         // 20055
+								case eFileFormat.OOXMLFont :         // 20055
 									MessageBox.Show(FdTxtResource.GetString("TeldaDor_String_FSWarningMsg9") + GetAddErrorFontInfo(devFontInfo), FdResource.GetString("TeldaDor_String_TITLEMessageBox"),
 										MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 									break;
@@ -656,12 +656,12 @@ namespace TeldaDor
 									string strPDPT	= "";
 									// The prefix names whichever of PDL or file type is unset, PDL
 									// first. When both are set it stays empty.
-									if (devFontInfo.PdlType == FdPdlType.Non) 
+									if (devFontInfo.PdlType == FdPdlType.Unknown) 
 									{
 										strPDPT	= FdResource.GetString("TeldaDor_String_ADFAddFontVHeader01");
 									}
 									else
-									if (devFontInfo.FileType == FdFileType.Non) 
+									if (devFontInfo.FileType == FdFileType.Unknown) 
 									{
 										strPDPT	= FdResource.GetString("TeldaDor_String_ADFAddFontVHeader02");
 									}
@@ -707,7 +707,7 @@ namespace TeldaDor
 								return;
 							}
 						}
-						if (devFontInfo.Source == FdSource.Non) 
+						if (devFontInfo.Source == FdSource.Unknown) 
 						{
 							MessageBox.Show(FdResource.GetString("TeldaDor_String_FSErrorMsg3") + GetAddErrorFontInfo(devFontInfo), FdResource.GetString("TeldaDor_String_TITLEMessageBox"),
 								MessageBoxButtons.OK, MessageBoxIcon.Error);

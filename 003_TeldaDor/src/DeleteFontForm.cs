@@ -220,7 +220,7 @@ namespace TeldaDor
                     }
 
                     // 削除除外のフォントは削除不可
-                    if((targetFontInfo.ExecFlags & FdExecFlags.Exception) != 0) {
+                    if((targetFontInfo.ExecFlags & FdExecFlags.Deleted) != 0) {
                         continue;
                     }
 

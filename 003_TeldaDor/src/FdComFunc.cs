@@ -26,41 +26,41 @@ namespace TeldaDor
 		/// <returns>ZenraRel用のフォーマット</returns>
 		public static ZenraRel.eFileFormat GetFileFormat(FdPdlType pdlType, FdFileType fileType)
 		{
-			// Any exception is logged and mapped to eUnknown, so callers never get a throw from
+			// Any exception is logged and mapped to Unknown, so callers never get a throw from
 			// here.
 			try
 			{
-				ZenraRel.eFileFormat fileFormat = ZenraRel.eFileFormat.eUnknown;
+				ZenraRel.eFileFormat fileFormat = ZenraRel.eFileFormat.Unknown;
 				Trace.WriteLineIf(trcSwitch.TraceInfo, string.Format("[FdComFunc.GetFileFormat] pdlType : {0}, fileType : {1}", pdlType, fileType));
 
-				// Combinations with no case keep eUnknown: OOXML maps only fonts, and other
+				// Combinations with no case keep Unknown: OOXML maps only fonts, and other
 				// language types map nothing.
 				switch(pdlType)
 				{
 					case FdPdlType.PCL5:
 						if(fileType == FdFileType.Font)
 						{
-							fileFormat = ZenraRel.eFileFormat.ePclFont;
+							fileFormat = ZenraRel.eFileFormat.PCL5Font;
 						}
 						else if(fileType == FdFileType.Macro)
 						{
-							fileFormat = ZenraRel.eFileFormat.ePclMacro;
+							fileFormat = ZenraRel.eFileFormat.PCL5Form;
 						}
 						break;
 					case FdPdlType.PS:
 						if(fileType == FdFileType.Font)
 						{
-							fileFormat = ZenraRel.eFileFormat.ePsFont;
+							fileFormat = ZenraRel.eFileFormat.PSType1Font;
 						}
 						else if(fileType == FdFileType.Macro)
 						{
-							fileFormat = ZenraRel.eFileFormat.ePsMacro;
+							fileFormat = ZenraRel.eFileFormat.PSForm;
 						}
 						break;
 					case FdPdlType.OOXML:
 						if(fileType == FdFileType.Font)
 						{
-							fileFormat = ZenraRel.eFileFormat.eXPSFont;
+							fileFormat = ZenraRel.eFileFormat.OOXMLFont;
 						}
 						break;
 				}
@@ -72,7 +72,7 @@ namespace TeldaDor
 			catch
 			{
 				Trace.WriteLineIf(trcSwitch.TraceError, "[FdComFunc.GetFileFormat] Exception");
-				return ZenraRel.eFileFormat.eUnknown;
+				return ZenraRel.eFileFormat.Unknown;
 			}
 		}
 		#endregion

@@ -142,7 +142,7 @@ namespace TeldaDor
 							}
 							else
 							{
-								fdFont.ExecFlags &= ~FdExecFlags.Areas;
+								fdFont.ExecFlags &= ~FdExecFlags.Added;
 								fdFont.ExecFlags |= FdExecFlags.Adding;
 							}
 

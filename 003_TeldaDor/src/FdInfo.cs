@@ -440,7 +440,7 @@ namespace TeldaDor
 			int count = 0;
 			// Each startup mode has its own font list. Any mode other than the three handled here
 			// gives zero.
-			if(BaseForm.startupMode == Common.StartupMode.Normal)
+			if(BaseForm.startupMode == Common.StartupMode.AddDelete)
 			{
 				foreach (FdDevFontInfo dfi in DevFontInfoList)
 				{
@@ -481,7 +481,7 @@ namespace TeldaDor
 				finished = true;
 				// Fonts marked Adding or Added are removed from the list outright.
 				// ClearDeletingFont only resets the flags to None and keeps the entries.
-				if(BaseForm.startupMode == Common.StartupMode.Normal)
+				if(BaseForm.startupMode == Common.StartupMode.AddDelete)
 				{
 					for (int i = 0; i < DevFontInfoList.Count; i++)
 					{
@@ -527,7 +527,7 @@ namespace TeldaDor
 		public int CountDeletingFont()
 		{
 			int count = 0;
-			if(BaseForm.startupMode == Common.StartupMode.Normal)
+			if(BaseForm.startupMode == Common.StartupMode.AddDelete)
 			{
 				foreach (FdDevFontInfo dfi in DevFontInfoList)
 				{
@@ -563,7 +563,7 @@ namespace TeldaDor
 		//çÌèúíÜÇÃÉtÉHÉìÉgèÓïÒÇåãâ Ç≈èôä˙âªÇ∑ÇÈ
 		public void ClearDeletingFont()
 		{
-			if(BaseForm.startupMode == Common.StartupMode.Normal)
+			if(BaseForm.startupMode == Common.StartupMode.AddDelete)
 			{
 				for (int i = 0; i < DevFontInfoList.Count; i++)
 				{
@@ -611,7 +611,7 @@ namespace TeldaDor
 				finished = true;
 				newId++;
 				
-				if(BaseForm.startupMode == Common.StartupMode.Normal)
+				if(BaseForm.startupMode == Common.StartupMode.AddDelete)
 				{
 					foreach (FdDevFontInfo dfi in DevFontInfoList)
 					{
@@ -655,7 +655,7 @@ namespace TeldaDor
 		/// </summary>
 		public bool ExistFontID(int id, FdFileType fileType)
 		{
-			if(BaseForm.startupMode == Common.StartupMode.Normal)
+			if(BaseForm.startupMode == Common.StartupMode.AddDelete)
 			{
 				foreach (FdDevFontInfo dfi in DevFontInfoList)
 				{
@@ -691,7 +691,7 @@ namespace TeldaDor
 		/// </summary>
 		public bool ExistLstFontID(int id, FdFileType fileType, bool bFontSettingflg)
 		{
-			if(BaseForm.startupMode == Common.StartupMode.Normal)
+			if(BaseForm.startupMode == Common.StartupMode.AddDelete)
 			{
 				bool downloadCheck = bFontSettingflg;
 				foreach (FdDevFontInfo dfi in DevFontInfoList)

@@ -612,8 +612,8 @@ namespace TeldaDor
             cPdlInfo[] objPdlInfo = null;
             bool bPcl = false;
             bool bPs = false;
-            eControllerInfo pclCtrlInfo = eControllerInfo.ControllerInfo_Peerless;
-            eControllerInfo psCtrlInfo = eControllerInfo.ControllerInfo_Peerless;
+            eControllerInfo pclCtrlInfo = eControllerInfo.Peerless;
+            eControllerInfo psCtrlInfo = eControllerInfo.Peerless;
 
             // ソケット通信によるデータ送受信
             FdM3HttpSoap fdhttpsoap = new FdM3HttpSoap(this.ipAddress, this.port);
@@ -683,12 +683,12 @@ namespace TeldaDor
                                                             {
                                                                 if (objNodeList.ChildNodes[0].Value == "Emperor")
                                                                 {
-                                                                    pclCtrlInfo = eControllerInfo.ControllerInfo_Emperor;
+                                                                    pclCtrlInfo = eControllerInfo.Emperor;
                                                                     bPcl = true;
                                                                 }
                                                                 else if (objNodeList.ChildNodes[0].Value == "Peerless")
                                                                 {
-                                                                    pclCtrlInfo = eControllerInfo.ControllerInfo_Peerless;
+                                                                    pclCtrlInfo = eControllerInfo.Peerless;
                                                                     bPcl = true;
                                                                 }
                                                             }
@@ -707,12 +707,12 @@ namespace TeldaDor
                                                             {
                                                                 if (objNodeList.ChildNodes[0].Value == "Emperor")
                                                                 {
-                                                                    psCtrlInfo = eControllerInfo.ControllerInfo_Emperor;
+                                                                    psCtrlInfo = eControllerInfo.Emperor;
                                                                     bPs = true;
                                                                 }
                                                                 else if (objNodeList.ChildNodes[0].Value == "Peerless")
                                                                 {
-                                                                    psCtrlInfo = eControllerInfo.ControllerInfo_Peerless;
+                                                                    psCtrlInfo = eControllerInfo.Peerless;
                                                                     bPs = true;
                                                                 }
                                                             }
@@ -729,9 +729,9 @@ namespace TeldaDor
                     if ((bPcl == true) && (bPs == true))
                     {
                         objPdlInfo = new cPdlInfo[2];
-                        objPdlInfo[0].PdlType = ePdlType.PdlType_PCL;
+                        objPdlInfo[0].PdlType = ePdlType.Pcl;
                         objPdlInfo[0].ControllerInfo = pclCtrlInfo;
-                        objPdlInfo[1].PdlType = ePdlType.PdlType_PS;
+                        objPdlInfo[1].PdlType = ePdlType.Ps;
                         objPdlInfo[1].ControllerInfo = psCtrlInfo;
 
                         Trace.WriteLineIf(trcSwitch.TraceInfo, string.Format("[FdM3OpenApiSDKv3.GetPdlInfo] PCL Controller : {0}\r\n", pclCtrlInfo));
@@ -740,7 +740,7 @@ namespace TeldaDor
                     else if ((bPcl == true) && (bPs == false))
                     {
                         objPdlInfo = new cPdlInfo[1];
-                        objPdlInfo[0].PdlType = ePdlType.PdlType_PCL;
+                        objPdlInfo[0].PdlType = ePdlType.Pcl;
                         objPdlInfo[0].ControllerInfo = pclCtrlInfo;
 
                         Trace.WriteLineIf(trcSwitch.TraceInfo, string.Format("[FdM3OpenApiSDKv3.GetPdlInfo] PCL Controller : {0}\r\n", pclCtrlInfo));
@@ -750,7 +750,7 @@ namespace TeldaDor
                         if (bPs == true)
                         {
                             objPdlInfo = new cPdlInfo[1];
-                            objPdlInfo[0].PdlType = ePdlType.PdlType_PS;
+                            objPdlInfo[0].PdlType = ePdlType.Ps;
                             objPdlInfo[0].ControllerInfo = psCtrlInfo;
 
                             Trace.WriteLineIf(trcSwitch.TraceInfo, string.Format("[FdM3OpenApiSDKv3.GetPdlInfo] PS Controller : {0}\r\n", psCtrlInfo));
@@ -760,10 +760,10 @@ namespace TeldaDor
                     // 常にPCL/PS共にPeerlessと設定
                     Trace.WriteLineIf(trcSwitch.TraceInfo, string.Format("[FdM3OpenApiSDKv3.GetPdlInfo] Temporary Code... 常にPCL/PS共にPeerlessと設定\r\n"));
                     objPdlInfo = new cPdlInfo[2];
-                    objPdlInfo[0].PdlType = ePdlType.PdlType_PCL;
-                    objPdlInfo[0].ControllerInfo = eControllerInfo.ControllerInfo_Peerless;
-                    objPdlInfo[1].PdlType = ePdlType.PdlType_PS;
-                    objPdlInfo[1].ControllerInfo = eControllerInfo.ControllerInfo_Peerless;
+                    objPdlInfo[0].PdlType = ePdlType.Pcl;
+                    objPdlInfo[0].ControllerInfo = eControllerInfo.Peerless;
+                    objPdlInfo[1].PdlType = ePdlType.Ps;
+                    objPdlInfo[1].ControllerInfo = eControllerInfo.Peerless;
                 }
             }
             else if (recvMsg.IndexOf("HTTP/1.1 500 Internal Server Error") != -1)
@@ -783,7 +783,7 @@ namespace TeldaDor
         private cM3DownloadFont[] GetFileInfo(cM3GetFileInfFontIPData fontIPData, ref bool bRet)
         {
             cM3DownloadFont[] objFileInfo = new cM3DownloadFont[0];
-            string strPdltype = (fontIPData.PdlType == (ePdlType.PdlType_PCL)) ? "Pcl" : "Ps";
+            string strPdltype = (fontIPData.PdlType == (eM3FileInfPdlType.Pcl)) ? "Pcl" : "Ps";
             int iStart = (int)fontIPData.ObtainCondition.OffsetRange.Start;
             int iLength = (int)fontIPData.ObtainCondition.OffsetRange.Length;
 
@@ -975,7 +975,7 @@ namespace TeldaDor
         private cM3DownloadMacro[] GetMacroInfo(cM3GetFileInfMacroIPData macroIPData, ref bool bRet)
         {
             cM3DownloadMacro[] objFileInfo = new cM3DownloadMacro[0];
-            string strPdltype = (macroIPData.PdlType == (ePdlType.PdlType_PCL)) ? "Pcl" : "Ps";
+            string strPdltype = (macroIPData.PdlType == (eM3FileInfPdlType.Pcl)) ? "Pcl" : "Ps";
             int iStart = (int)macroIPData.ObtainCondition.OffsetRange.Start;
             int iLength = (int)macroIPData.ObtainCondition.OffsetRange.Length;
 
@@ -1183,11 +1183,11 @@ namespace TeldaDor
                                         strValue = GetStringValueInXMLDocument(objDoc, tmpKey);
                                         if (strValue == "Download")
                                         {
-                                            objLogInfo[i - 1].OperationType = eFileLogOperationType.FileLogOperationType_Download;
+                                            objLogInfo[i - 1].OperationType = eFileLogOperationType.Download;
                                         }
                                         else if (strValue == "Delete")
                                         {
-                                            objLogInfo[i - 1].OperationType = eFileLogOperationType.FileLogOperationType_Delete;
+                                            objLogInfo[i - 1].OperationType = eFileLogOperationType.Delete;
                                         }
 
                                         tmpKey = "descendant::FileOperationLogList/FileOperationLog[" + i + "]/Result";
@@ -1201,33 +1201,33 @@ namespace TeldaDor
                                         strValue = GetStringValueInXMLDocument(objDoc, tmpKey);
                                         if (strValue == "Font")
                                         {
-                                            objLogInfo[i - 1].DataType = eFileLogDataType.FileLogDataType_Font;
+                                            objLogInfo[i - 1].DataType = eFileLogDataType.Font;
                                         }
                                         else if (strValue == "Macro")
                                         {
-                                            objLogInfo[i - 1].DataType = eFileLogDataType.FileLogDataType_Macro;
+                                            objLogInfo[i - 1].DataType = eFileLogDataType.Macro;
                                         }
 
                                         tmpKey = "descendant::FileOperationLogList/FileOperationLog[" + i + "]/PdlType";
                                         strValue = GetStringValueInXMLDocument(objDoc, tmpKey);
                                         if (strValue == "Pcl")
                                         {
-                                            objLogInfo[i - 1].PdlType = eFileLogPdlType.FileLogPdlType_Pcl;
+                                            objLogInfo[i - 1].PdlType = eFileLogPdlType.Pcl;
                                         }
                                         else if (strValue == "Ps")
                                         {
-                                            objLogInfo[i - 1].PdlType = eFileLogPdlType.FileLogPdlType_Ps;
+                                            objLogInfo[i - 1].PdlType = eFileLogPdlType.Ps;
                                         }
 
                                         tmpKey = "descendant::FileOperationLogList/FileOperationLog[" + i + "]/Source";
                                         strValue = GetStringValueInXMLDocument(objDoc, tmpKey);
                                         if (strValue == "Hdd")
                                         {
-                                            objLogInfo[i - 1].Source = eFileLogSourceType.FileLogSourceType_Hdd;
+                                            objLogInfo[i - 1].Source = eFileLogSourceType.Hdd;
                                         }
                                         else if (strValue == "Ram")
                                         {
-                                            objLogInfo[i - 1].Source = eFileLogSourceType.FileLogSourceType_Ram;
+                                            objLogInfo[i - 1].Source = eFileLogSourceType.Ram;
                                         }
 
                                         tmpKey = "descendant::FileOperationLogList/FileOperationLog[" + i + "]/Id";

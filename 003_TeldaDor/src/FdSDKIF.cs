@@ -131,9 +131,9 @@ namespace TeldaDor
 				cDiscoveryDeviceInfIPData InputData = new cDiscoveryDeviceInfIPData();
 
 				InputData.DiscoveryTarget.DiscoveryType = 18;
-				InputData.ReportTiming = EnumReportTiming.Accumulate;
+				InputData.ReportTiming = EnumReportTiming.List;
 				InputData.Timeout = (short)DiscoveryTimeOutBroadcast;
-				InputData.DiscoveryTarget.Filtering = EnumFiltering.OR;
+				InputData.DiscoveryTarget.Filtering = EnumFiltering.KMDevice;
 				InputData.DiscoveryTarget.FilteringFlag = true;
 				InputData.DiscoveryTarget.FilteringString = "1.3.6.1.4.1.18334.1.1";
 				InputData.DiscoveryTarget.SettingParameter.Snmp.Port = devSrchInfo.SnmpPortNum;
@@ -326,7 +326,7 @@ namespace TeldaDor
 						GetMacroInfo(cls_lSDKv2, eFileInfPdlType.Ps, ref devFontInfoList);
 						break;
                     case eFdGetFontType.OOXMLFont:
-                        GetFontInfo(cls_lSDKv2, eFileInfPdlType.Xml, ref devFontInfoList);
+                        GetFontInfo(cls_lSDKv2, eFileInfPdlType.Ooxml, ref devFontInfoList);
                         break;
 
 					// Any other font type, including one not listed, gathers every category into
@@ -337,7 +337,7 @@ namespace TeldaDor
 						GetMacroInfo(cls_lSDKv2, eFileInfPdlType.Pcl, ref devFontInfoList);
 						GetFontInfo(cls_lSDKv2, eFileInfPdlType.Ps, ref devFontInfoList);
 						GetMacroInfo(cls_lSDKv2, eFileInfPdlType.Ps, ref devFontInfoList);
-                        GetFontInfo(cls_lSDKv2, eFileInfPdlType.Xml, ref devFontInfoList);
+                        GetFontInfo(cls_lSDKv2, eFileInfPdlType.Ooxml, ref devFontInfoList);
 						break;
 				}
 				// The results of the helper calls are ignored, so this returns true even if a
@@ -486,15 +486,15 @@ namespace TeldaDor
 				cLoginInf InputData = new cLoginInf();
 				cLoginOPData OutputData = new cLoginOPData();
 
-				InputData.LoginType                     = eLoginType.Manual;
+				InputData.LoginType                     = eLoginType.Auth;
 				InputData.LoginAuthInf.UserEnable       = true;
 				InputData.LoginAuthInf.User.Password    = password;
 				InputData.CommonGUIFlg.UsingCommonGui   = eComGUIUsing.NOTUSEGUI;
 
 				if (bAdmin)
-					InputData.LoginAuthInf.User.UserType = eComUserType.ADMINISTRATOR;
+					InputData.LoginAuthInf.User.UserType = eComUserType.Admin;
 				else
-					InputData.LoginAuthInf.User.UserType = eComUserType.GENERAL;
+					InputData.LoginAuthInf.User.UserType = eComUserType.User;
 
 				Trace.WriteLineIf(trcSwitch.TraceInfo, string.Format("[FdSDKIF.DevLogin] password = {0}, userType = {1}", "********", InputData.LoginAuthInf.User.UserType));
 				
@@ -714,11 +714,11 @@ namespace TeldaDor
 							ctrlType = FdCtrlType.Peerless;
 						}
 
-						if (PdlInfo[i].PdlType == ePdlType.PCL)
+						if (PdlInfo[i].PdlType == ePdlType.Pcl)
 						{
 							devInfo.AddPdlInfoList(FdPdlType.PCL5, ctrlType);
 						}
-						else if (PdlInfo[i].PdlType == ePdlType.PS)
+						else if (PdlInfo[i].PdlType == ePdlType.Ps)
 						{
 							devInfo.AddPdlInfoList(FdPdlType.PS, ctrlType);
 						}
@@ -745,8 +745,8 @@ namespace TeldaDor
 				uint optFlags = 0;
 				if (optionOPData.LoadingOption.Hdd.Installed)
 				{
-					// Bit 0x1 means HDD and 0x2 means RAM. These are assumed to match
-					// FdDevInfo.OptionFlags.HDD and RAM, which the debug path sets directly.
+					// Bit 0x1 means HDD and 0x2 means RAM. These match
+					// FdDevInfo.FDOPT_INST_HDD and FDOPT_INST_RAM, which the debug path sets directly.
 					optFlags |= 0x1;
 				}
 				if (optionOPData.LoadingOption.Memory.Installed)
@@ -770,7 +770,7 @@ namespace TeldaDor
 			try
 			{
 				// セキュリティ・モードの場合
-				if (SecuritySettingOPData.GetSecurityInf.SecurityLevel == eSecurityLevel.Enable)
+				if (SecuritySettingOPData.GetSecurityInf.SecurityLevel == eSecurityLevel.High)
 				{
 					Securitymode = true;
 				}
@@ -940,23 +940,23 @@ namespace TeldaDor
 					cDownloadFont tmp = fontInfo[i];
 					// Entries whose language differs from the requested type are skipped one by
 					// one.
-					if ((Type != eFileInfPdlType.Pcl || tmp.PdlType != eDownloadFontPdlType.PCL)
-						&& (Type != eFileInfPdlType.Ps || tmp.PdlType != eDownloadFontPdlType.PS)
-                        && (Type != eFileInfPdlType.Xml || tmp.PdlType != eDownloadFontPdlType.OOXML))
+					if ((Type != eFileInfPdlType.Pcl || tmp.PdlType != eDownloadFontPdlType.Pcl)
+						&& (Type != eFileInfPdlType.Ps || tmp.PdlType != eDownloadFontPdlType.Ps)
+                        && (Type != eFileInfPdlType.Ooxml || tmp.PdlType != eDownloadFontPdlType.Ooxml))
 					{
 						Trace.WriteLineIf(trcSwitch.TraceWarning, string.Format("[FdSDKIF.SetFontInfoList] Different Language ( {0}, {1} )", Type, tmp.PdlType));
 						continue;
 					}
 
-					if (tmp.PdlType == eDownloadFontPdlType.PCL)
+					if (tmp.PdlType == eDownloadFontPdlType.Pcl)
 					{
 						PdlType = FdPdlType.PCL5;
 					}
-					else if (tmp.PdlType == eDownloadFontPdlType.PS)
+					else if (tmp.PdlType == eDownloadFontPdlType.Ps)
 					{
 						PdlType = FdPdlType.PS;
 					}
-                    else if (tmp.PdlType == eDownloadFontPdlType.OOXML)
+                    else if (tmp.PdlType == eDownloadFontPdlType.Ooxml)
                     {
                         PdlType = FdPdlType.OOXML;
                     }
@@ -969,7 +969,7 @@ namespace TeldaDor
 					}
 
 					// Any other source stays FdSource.Unknown.
-					if (tmp.Source == eDownloadFontSource.FileBank)
+					if (tmp.Source == eDownloadFontSource.Internal)
 					{
 						source = FdSource.Internal;
 					}
@@ -984,7 +984,7 @@ namespace TeldaDor
 
 					// Only PCL fonts carry a font number as the extra string argument. Other fonts
 					// use the shorter constructor.
-					if (tmp.PdlType == eDownloadFontPdlType.PCL)
+					if (tmp.PdlType == eDownloadFontPdlType.Pcl)
 					{
 						devFontInfoList.Add(new FdDevFontInfo(FdFileType.Font, PdlType, source, (ulong)tmp.DownloadFileID, tmp.Name, (ushort)tmp.Id, tmp.Number.ToString()));
 					}
@@ -1090,18 +1090,18 @@ namespace TeldaDor
 						FdSource source = FdSource.Unknown;
 						cDownloadMacro tmp = macroInfo[i];
 						// Forms have no OOXML case, so an XML request skips every returned macro.
-						if ((Type != eFileInfPdlType.Pcl || tmp.PdlType != eDownloadMacroPdlType.PCL)
-							&& (Type != eFileInfPdlType.Ps || tmp.PdlType != eDownloadMacroPdlType.PS))
+						if ((Type != eFileInfPdlType.Pcl || tmp.PdlType != eDownloadMacroPdlType.Pcl)
+							&& (Type != eFileInfPdlType.Ps || tmp.PdlType != eDownloadMacroPdlType.Ps))
 						{
 							Trace.WriteLineIf(trcSwitch.TraceWarning, string.Format("FdSDKIF.SetFontInfoList] Different Language ( {0}, {1} )", Type, tmp.PdlType));
 							continue;
 						}
 
-						if (tmp.PdlType == eDownloadMacroPdlType.PCL)
+						if (tmp.PdlType == eDownloadMacroPdlType.Pcl)
 						{
 							PdlType = FdPdlType.PCL5;
 						}
-						else if (tmp.PdlType == eDownloadMacroPdlType.PS)
+						else if (tmp.PdlType == eDownloadMacroPdlType.Ps)
 						{
 							PdlType = FdPdlType.PS;
 						}
@@ -1194,11 +1194,11 @@ namespace TeldaDor
 							Trace.WriteLineIf(trcSwitch.TraceWarning, "[FdSDKIF.Set_LogInfoList] Unknown OperationType : " + tmp.OperationType);
 						}
 
-						if (tmp.PdlType == eFileLogPdlType.PCL)
+						if (tmp.PdlType == eFileLogPdlType.Pcl)
 						{
 							PdlType = FdPdlType.PCL5;
 						}
-						else if (tmp.PdlType == eFileLogPdlType.PS)
+						else if (tmp.PdlType == eFileLogPdlType.Ps)
 						{
 							PdlType = FdPdlType.PS;
 						}
@@ -1376,7 +1376,7 @@ namespace TeldaDor
 			devInfo.MacAddress = "00:00:AE:3D:8B:FF";
 			devInfo.AddOpenApiVerInfoList(1, 1);
 			devInfo.AddOpenApiVerInfoList(2, 0);
-			devInfo.Attribute = (uint)FdDevInfo.ModelAttr.IsNocReport;
+			devInfo.Attribute = FdDevInfo.FDATTR_SRCH;
 			devInfoList.Add(devInfo);
 
 			devInfo = new FdDevInfo();
@@ -1385,7 +1385,7 @@ namespace TeldaDor
 			devInfo.IpAddress = "203.0.113.34";
 			devInfo.MacAddress = "00:CF:1E:22:1A:8E";
 			devInfo.AddOpenApiVerInfoList(2, 0);
-			devInfo.Attribute = (uint)FdDevInfo.ModelAttr.IsNocReport;
+			devInfo.Attribute = FdDevInfo.FDATTR_SRCH;
 			devInfoList.Add(devInfo);
 
 			Thread.Sleep(500);
@@ -1435,7 +1435,7 @@ namespace TeldaDor
 				devInfo.MacAddress = "00:CF:1E:22:1A:8E";
 			}
 
-			devInfo.OptFlags = (uint)FdDevInfo.OptionFlags.HDD | (uint)FdDevInfo.OptionFlags.RAM;
+			devInfo.OptFlags = FdDevInfo.FDOPT_INST_HDD | FdDevInfo.FDOPT_INST_RAM;
 			devInfo.ClearOpenApiVerInfoList();
 			devInfo.AddOpenApiVerInfoList(2, 0);
 			devInfo.ClearPdlInfoList();
@@ -1675,15 +1675,15 @@ namespace TeldaDor
 				cLoginInf InputData = new cLoginInf();
 				cLoginOPData OutputData = new cLoginOPData();
 
-				InputData.LoginType                     = eLoginType.Manual;
+				InputData.LoginType                     = eLoginType.Auth;
 				InputData.LoginAuthInf.UserEnable       = true;
 				InputData.LoginAuthInf.User.Password    = password;
 				InputData.CommonGUIFlg.UsingCommonGui   = eComGUIUsing.NOTUSEGUI;
 				
 				if (bAdmin)
-					InputData.LoginAuthInf.User.UserType = eComUserType.ADMINISTRATOR;
+					InputData.LoginAuthInf.User.UserType = eComUserType.Admin;
 				else
-					InputData.LoginAuthInf.User.UserType = eComUserType.GENERAL;
+					InputData.LoginAuthInf.User.UserType = eComUserType.User;
 
 				Trace.WriteLineIf(trcSwitch.TraceInfo, string.Format("[FdSDKIF.M3DevLogin] password = {0}, userType = {1}", "********", InputData.LoginAuthInf.User.UserType));
 				
@@ -1983,7 +1983,7 @@ namespace TeldaDor
 						break;
 					}
 
-					if (tmp.Source == eM3DownloadFontSource.FileBank)
+					if (tmp.Source == eM3DownloadFontSource.Internal)
 					{
 						source = FdSource.Internal;
 					}

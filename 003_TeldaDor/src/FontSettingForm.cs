@@ -683,7 +683,7 @@ namespace TeldaDor
                 {
                     switch (fileFormat)
                     {
-                        case eFileFormat.FileFormatPcl5:
+                        case eFileFormat.PCL5Font:
                             {
                                 System.Windows.Forms.MessageBox.Show(
                                     FdResource.GetString("TeldaDor_String_FSWarningMsg5"),
@@ -691,7 +691,7 @@ namespace TeldaDor
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 break;
                             }
-                        case eFileFormat.FileFormatPcl5Drm:
+                        case eFileFormat.PCL5Form:
                             {
                                 System.Windows.Forms.MessageBox.Show(
                                     FdResource.GetString("TeldaDor_String_FSWarningMsg6"),
@@ -699,7 +699,7 @@ namespace TeldaDor
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 break;
                             }
-                        case eFileFormat.FileFormatPs:
+                        case eFileFormat.PSType1Font:
                             {
                                 System.Windows.Forms.MessageBox.Show(
                                     FdResource.GetString("TeldaDor_String_FSWarningMsg7"),
@@ -707,7 +707,7 @@ namespace TeldaDor
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 break;
                             }
-                        case eFileFormat.FileFormatPsDrm:
+                        case eFileFormat.PSForm:
                             {
                                 System.Windows.Forms.MessageBox.Show(
                                     FdResource.GetString("TeldaDor_String_FSWarningMsg8"),
@@ -715,7 +715,7 @@ namespace TeldaDor
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 break;
                             }
-                        case eFileFormat.FileFormatOoxml:
+                        case eFileFormat.OOXMLFont:
                             {
                                 System.Windows.Forms.MessageBox.Show(
                                     FdTxtResource.GetString("TeldaDor_String_FSWarningMsg9"),

@@ -1396,7 +1396,7 @@ namespace TeldaDor
 		/// <summary>
 		/// Connects to the device and loops on the password dialog until a connection succeeds, the
 		/// user cancels, or an error other than ERROR_PASSWORD comes back. Returns true only on
-		/// ERROR_NONE. bAllflg is set only when, outside AddDelete mode, the user cancels the
+		/// ERROR_SUCCESS. bAllflg is set only when, outside AddDelete mode, the user cancels the
 		/// dialog and then does not answer Yes to the follow-up question; ConfirmDevice turns that
 		/// into -1, which stops a collective run.
 		/// </summary>
@@ -1436,7 +1436,7 @@ namespace TeldaDor
 			// first time
 			bool	bFirstTime = true;
 			// loop
-			while( lResult != eFdSDKIFError.ERROR_NONE )
+			while( lResult != eFdSDKIFError.ERROR_SUCCESS )
 			{
 				bool	bSkipConnect = false;
 				// With no password on the first pass, the connect is skipped and ERROR_PASSWORD is
@@ -1493,7 +1493,7 @@ namespace TeldaDor
 				}
 			
 			Trace.WriteLineIf( TrcSwitch.TraceInfo, "[MainForm.DevConnect] SDKConnect : " + lResult );
-			if( lResult == eFdSDKIFError.ERROR_NONE )
+			if( lResult == eFdSDKIFError.ERROR_SUCCESS )
 			{
 				// Success
 				Trace.WriteLineIf( TrcSwitch.TraceInfo, "[MainForm.DevConnect] Success to connect to device." );
@@ -1608,7 +1608,7 @@ namespace TeldaDor
 			// first time
 			bool	bFirstTime = true;
 			// loop
-			while( lResult != eFdSDKIFError.ERROR_NONE )
+			while( lResult != eFdSDKIFError.ERROR_SUCCESS )
 			{
 				bool	bSkipLogin = false;
 				// The skip depends on the FDDBG_SDK_SDK_CONNECT_DUMMY bit in Attribute, which
@@ -1666,7 +1666,7 @@ namespace TeldaDor
 				}
 
 			Trace.WriteLineIf( TrcSwitch.TraceInfo, "[MainForm.DevLogin] DevLogin : " + lResult );
-			if( lResult == eFdSDKIFError.ERROR_NONE )
+			if( lResult == eFdSDKIFError.ERROR_SUCCESS )
 			{
 				//Login with admin
 				// Success
@@ -1736,7 +1736,7 @@ namespace TeldaDor
 				break;				// break; while()
 			}
 
-			}//while( lResult != eFdSDKIFError.ERROR_NONE )
+			}//while( lResult != eFdSDKIFError.ERROR_SUCCESS )
 
 			Trace.WriteLineIf( TrcSwitch.TraceWarning, "[MainForm.DevLogin] bResult : " + bResult );
 			}
@@ -3773,12 +3773,12 @@ namespace TeldaDor
 								string	strTitle = "";
 								// The title prefix names the field that is not applicable and
 								// stays empty when neither is.
-								if(fdDevFontInfo.PdlType == FdPdlType.NotApplicable)
+								if(fdDevFontInfo.PdlType == FdPdlType.Unknown)
 								{
 									strTitle = FdResource.GetString("TeldaDor_String_ADFAddFontVHeader01");
 
 								}
-								else if(fdDevFontInfo.FileType == FdFileType.NotApplicable)
+								else if(fdDevFontInfo.FileType == FdFileType.Unknown)
 								{
 									strTitle = FdResource.GetString("TeldaDor_String_ADFAddFontVHeader02");
 								}
@@ -3819,7 +3819,7 @@ namespace TeldaDor
 								return;
 							}
 						}
-						if(fdDevFontInfo.Source == FdSource.NotApplicable)
+						if(fdDevFontInfo.Source == FdSource.Unknown)
 						{
 							MessageBox.Show( FdResource.GetString("TeldaDor_String_FSErrorMsg3") + GetAddErrorFontInfo( fdDevFontInfo ), 
 								FdResource.GetString("TeldaDor_String_TITLEMessageBox") , 
@@ -4381,7 +4381,7 @@ namespace TeldaDor
 							return;
 						}
 
-						if(fontInfo.PdlType == FdPdlType.NotApplicable)
+						if(fontInfo.PdlType == FdPdlType.Unknown)
 						{
 							MessageBox.Show( FdResource.GetString("TeldaDor_String_MNFontLVHeader01") + FdResource.GetString("TeldaDor_String_FSErrorMsg5") + GetDelErrorFontInfo( fontInfo ), 
 								FdResource.GetString("TeldaDor_String_TITLEMessageBox"), 
@@ -4392,7 +4392,7 @@ namespace TeldaDor
 							return;
 						}
 
-						if(fontInfo.FileType == FdFileType.NotApplicable)
+						if(fontInfo.FileType == FdFileType.Unknown)
 						{
 							MessageBox.Show( FdResource.GetString("TeldaDor_String_MNFontLVHeader02") + FdResource.GetString("TeldaDor_String_FSErrorMsg5") + GetDelErrorFontInfo( fontInfo ), 
 								FdResource.GetString("TeldaDor_String_TITLEMessageBox"), 
@@ -4435,7 +4435,7 @@ namespace TeldaDor
 								return;
 							}
 						}
-						if(fontInfo.Source == FdSource.NotApplicable)
+						if(fontInfo.Source == FdSource.Unknown)
 						{
 							MessageBox.Show( FdResource.GetString("TeldaDor_String_MNFontLVHeader03") + FdResource.GetString("TeldaDor_String_FSErrorMsg5") + GetDelErrorFontInfo( fontInfo ), 
 								FdResource.GetString("TeldaDor_String_TITLEMessageBox"), 

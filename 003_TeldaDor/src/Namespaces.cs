@@ -9,7 +9,6 @@ namespace PluginAppInterface { }
 namespace OpenApi { }
 namespace OpenApi.Component { }
 namespace OpenApi.Message { }
-namespace TeldaDorMgr { }
 namespace ErrorDialog { }
 namespace ExporterLib { }
 namespace FontDataLib { }

@@ -840,7 +840,7 @@ namespace TeldaDor
                 ArrayList lstDeleteFont = new ArrayList();
                 // With any other startup mode the list stays empty, so nothing is deleted and the
                 // result is OK.
-                if (BaseForm.startupMode == StartupMode.Normal)
+                if (BaseForm.startupMode == StartupMode.AddDelete)
                 {
                     // 通常モードは、DevFontInfoListを対象にする
                     lstDeleteFont = fdInfo.DevFontInfoList;
@@ -1220,7 +1220,7 @@ namespace TeldaDor
                     // The list for the current startup mode is cleared and refilled with what was
                     // read. With any other mode, the device info is still applied but no font list
                     // is changed.
-                    if (BaseForm.startupMode == StartupMode.Normal)
+                    if (BaseForm.startupMode == StartupMode.AddDelete)
                     {
                         //通常起動
                         fdInfo.DevFontInfoList.Clear();
@@ -1246,7 +1246,7 @@ namespace TeldaDor
                         }
 
                         //選択中のメニューによって、追加先リストを変更する(暗号化PDFモード対応)
-                        if (BaseForm.startupMode == StartupMode.Normal)
+                        if (BaseForm.startupMode == StartupMode.AddDelete)
                         {
                             //通常起動
                             fdInfo.DevFontInfoList.Add(_fontInfo);
@@ -1503,7 +1503,7 @@ namespace TeldaDor
                 // contents.
                 if ((_bRet1 == true) && (bCancelFlag == false))
                 {
-                    if (BaseForm.startupMode == StartupMode.Normal)
+                    if (BaseForm.startupMode == StartupMode.AddDelete)
                     {
                         //通常起動
                         fdInfo.DevFontInfoList.Clear();
@@ -1526,7 +1526,7 @@ namespace TeldaDor
                             _fontInfo.Name = fdInfo.BinData.GetPCLFormName(_fontInfo, fdInfo.GetCurConDevInfo());
                         }
                         //選択中のメニューによって、追加先リストを変更する(暗号化PDFモード対応)
-                        if (BaseForm.startupMode == StartupMode.Normal)
+                        if (BaseForm.startupMode == StartupMode.AddDelete)
                         {
                             //通常起動
                             fdInfo.DevFontInfoList.Add(_fontInfo);

@@ -23,7 +23,7 @@ namespace TeldaDor.PluginGui
         private SSLGUI.FSSLWarning FSSLWarning;
         public static bool bVer2or1;
         /// <summary>
-        /// When this is OwnSettingDefault, a cancelled password prompt ends the attempt silently,
+        /// When this is AddDelete, a cancelled password prompt ends the attempt silently,
         /// without the continue question, and leaves isNotContinueProcess untouched.
         /// </summary>
         public static StartupMode startupMode;
@@ -222,7 +222,7 @@ namespace TeldaDor.PluginGui
                         if (passwordSettingForm.ShowDialog() != DialogResult.OK)
                         {
                             //強制デフォルト設定の場合は表示させない
-                            if (startupMode != StartupMode.OwnSettingDefault)
+                            if (startupMode != StartupMode.AddDelete)
                             {
                                 if (System.Windows.Forms.MessageBox.Show(FdResource.GetString("TeldaDor_String_LoginErrorMsg1"),
                                     FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.YesNo, MessageBoxIcon.Error) != DialogResult.Yes)
@@ -298,7 +298,7 @@ namespace TeldaDor.PluginGui
                         if (!this.showAdminPassSettingForm(fdDevInfo))
                         {
                             //強制デフォルト設定の場合は表示させない
-                            if (startupMode != StartupMode.OwnSettingDefault)
+                            if (startupMode != StartupMode.AddDelete)
                             {
                                 if (System.Windows.Forms.MessageBox.Show(FdResource.GetString("TeldaDor_String_LoginErrorMsg1"),
                                     FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.YesNo, MessageBoxIcon.Error) != DialogResult.Yes)
@@ -362,7 +362,7 @@ namespace TeldaDor.PluginGui
                         else
                         {
                             //強制デフォルト設定の場合は表示させない
-                            if (startupMode != StartupMode.OwnSettingDefault)
+                            if (startupMode != StartupMode.AddDelete)
                             {
                                 if (System.Windows.Forms.MessageBox.Show(FdResource.GetString("TeldaDor_String_LoginErrorMsg1"),
                                     FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.YesNo, MessageBoxIcon.Error) != DialogResult.Yes)
@@ -533,7 +533,7 @@ namespace TeldaDor.PluginGui
                         else
                         {
                             //強制デフォルト設定の場合は表示させない
-                            if (startupMode != StartupMode.OwnSettingDefault)
+                            if (startupMode != StartupMode.AddDelete)
                             {
                                 if (System.Windows.Forms.MessageBox.Show(FdResource.GetString("TeldaDor_String_LoginErrorMsg1"),
                                     FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.YesNo, MessageBoxIcon.Error) != DialogResult.Yes)

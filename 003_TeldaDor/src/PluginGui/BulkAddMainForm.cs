@@ -25,6 +25,16 @@ namespace TeldaDor.PluginGui
 
 		private static int AddCollectivelyFontListClickColumn = -1;
 
+		// Device Attribute bits of a collective add (FdDevInfo.FDATTR_CONLIST, FDATTR_CON)
+		private const uint OPERATION_STATE = FdDevInfo.FDATTR_CONLIST;
+		private const uint NOT_CONNECT_STATE = ~OPERATION_STATE;
+		private const uint ADD_STATE = FdDevInfo.FDATTR_CON;
+		private const uint NOT_ADD_STATE = ~ADD_STATE;
+
+		// ConfirmDevice results
+		private const int OPERATING_TARGET = 1;
+		private const int DISCONNECT = 0;
+
 		#region GUI
 
 		private System.ComponentModel.IContainer components;
@@ -413,23 +423,23 @@ namespace TeldaDor.PluginGui
 						{
 							switch (eFileFormat)
 							{
-								case ZenraRel.eFileFormat.FNT2_TrueType:
+								case ZenraRel.eFileFormat.PCL5Font:
 									MessageBox.Show(FdResource.GetString("TeldaDor_String_FSWarningMsg5") + this.GetAddErrorFontInfo(info),
 										FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 									break;
-								case ZenraRel.eFileFormat.FNT2_Speedo:
+								case ZenraRel.eFileFormat.PCL5Form:
 									MessageBox.Show(FdResource.GetString("TeldaDor_String_FSWarningMsg6") + this.GetAddErrorFontInfo(info),
 										FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 									break;
-								case ZenraRel.eFileFormat.FNT2_PCLBitmap:
+								case ZenraRel.eFileFormat.PSType1Font:
 									MessageBox.Show(FdResource.GetString("TeldaDor_String_FSWarningMsg7") + this.GetAddErrorFontInfo(info),
 										FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 									break;
-								case ZenraRel.eFileFormat.FNT2_PCLSoft:
+								case ZenraRel.eFileFormat.PSForm:
 									MessageBox.Show(FdResource.GetString("TeldaDor_String_FSWarningMsg8") + this.GetAddErrorFontInfo(info),
 										FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 									break;
-                                case ZenraRel.eFileFormat.FNT2_Error:
+                                case ZenraRel.eFileFormat.OOXMLFont:
                                     MessageBox.Show(FdTxtResource.GetString("TeldaDor_String_FSWarningMsg9") + this.GetAddErrorFontInfo(info),
                                         FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     break;
@@ -472,7 +482,7 @@ namespace TeldaDor.PluginGui
 							}
 						}
 						// An entry with no destination cannot be sent.
-						if (info.Source == FdSource.None)
+						if (info.Source == FdSource.Unknown)
 						{
 							MessageBox.Show(FdResource.GetString("TeldaDor_String_FSErrorMsg3") + this.GetAddErrorFontInfo(info),
 								FdResource.GetString("TeldaDor_String_TITLEMessageBox"), MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -504,7 +504,7 @@ namespace TeldaDor.PluginGui
 								MessageBoxIcon.Warning );
 							return;
 						}
-						else if( fdFontInfo.PdlType == FdPdlType.None )
+						else if( fdFontInfo.PdlType == FdPdlType.Unknown )
 						{
 							MessageBox.Show(
 								FdResource.GetString( "TeldaDor_String_MNFontLVHeader01" )
@@ -516,7 +516,7 @@ namespace TeldaDor.PluginGui
 							Trace.WriteLineIf( TrcSwitch.TraceError, "[FontSettingForm.FontSettingOKButtonClick] Invalid eFileFormat " );
 							return;
 						}
-						else if( fdFontInfo.FileType == FdFileType.None )
+						else if( fdFontInfo.FileType == FdFileType.Unknown )
 						{
 							MessageBox.Show(
 								FdResource.GetString( "TeldaDor_String_MNFontLVHeader02" )
@@ -565,7 +565,7 @@ namespace TeldaDor.PluginGui
 
 						// This check sits outside the else-if chain, so it applies to every
 						// imported entry whatever its PDL type.
-						if( fdFontInfo.Source == FdSource.None )
+						if( fdFontInfo.Source == FdSource.Unknown )
 						{
 							MessageBox.Show(
 								FdResource.GetString( "TeldaDor_String_MNFontLVHeader03" )

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using DRADEVIO.OpenApiSDKv3.Struct;
+using DRADEVIO.OpenApiSDKv3.Outer.Struct;
 using DRADEVIO.bt.psda.Core.DataContainer.BeanDefine;
 
 namespace TeldaDor.PluginGui
