@@ -1148,6 +1148,7 @@ namespace TeldaDor
 				// The single-instance check that follows counts processes with this process's
 				// name, including this one, and exits when there is more than one.
 				FdResource.Initialize();
+				FdTxtResource.Initialize(cultureUI);
 
 				// check whether the program is already running
 				if( Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1 )
