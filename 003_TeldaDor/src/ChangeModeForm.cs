@@ -183,8 +183,9 @@ namespace TeldaDor
 		{
 			// Only an OK click skips the warning. Cancel, Escape and the title-bar close all ask
 			// first. The flag is never cleared, so after one OK this instance closes without
-			// asking.
-			if(!(bOkFlg == true)) {
+			// asking. Mono raises Closing as soon as the OK button sets DialogResult, before the
+			// Click handler sets the flag, so an OK result skips the warning too.
+			if(!(bOkFlg == true) && DialogResult != DialogResult.OK) {
 				if(MessageBox.Show(this,							//eƒEƒBƒ“ƒhƒEŽw’è
 					FdResource.GetString("TeldaDor_String_MNWarningMsg1"),				//ƒƒbƒZ[ƒW
 					FdResource.GetString("TeldaDor_String_TITLEMessageBox"),				//ƒƒbƒZ[ƒWƒ{ƒbƒNƒXƒ^ƒCƒgƒ‹
