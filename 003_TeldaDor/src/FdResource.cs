@@ -164,7 +164,7 @@ namespace TeldaDor
         /// <remarks>フォントリストビューのヘッダー文字列配列を取得します</remarks>
         public static string[] GetHeaderStringArrayOfFontListView(bool bShowDetail)
         {
-            return GetHeaderStringArrayOfFontListView(bShowDetail, false);
+            return GetHeaderStringArrayOfFontListView(false, bShowDetail);
         }
 
 
@@ -206,12 +206,12 @@ namespace TeldaDor
 
 
         /// <summary>フォントリストビューのヘッダー幅配列取得</summary>
-        /// <param name="bShowFontNumber">真の場合、フォント番号を表示します</param>
+        /// <param name="bShowDetail">真の場合、他のフォント情報も表示</param>
         /// <returns>フォントヘッダー幅配列</returns>
         /// <remarks>フォントリストビューのヘッダー幅配列を取得します</remarks>
-        public static int[] GetHeaderIntArrayOfFontListView(bool bShowFontNumber)
+        public static int[] GetHeaderIntArrayOfFontListView(bool bShowDetail)
         {
-            return GetHeaderIntArrayOfFontListView(bShowFontNumber, false);
+            return GetHeaderIntArrayOfFontListView(false, bShowDetail);
         }
 
 
@@ -224,12 +224,12 @@ namespace TeldaDor
         {
             Trace.WriteLineIf(trcSwitch.TraceInfo, "[FdHelp.GetHeaderIntArrayOfFontListView] GetHeaderIntArrayOfFontListView");
             int[] iHeaderIntegerArray = null;
-            // The width array has to line up with the header array. Six widths go with five
-            // headers plus the font number. When both flags are true the result is still six
+            // The width array has to line up with the header array: five widths for the five
+            // headers, six with the font number. When both flags are true the result is still six
             // widths, while the header list has ten entries.
             if (!bShowFontNumber && !bShowDetail)
             {
-                iHeaderIntegerArray = new int[] { 65, 65, 65, 170, 65, 65 };
+                iHeaderIntegerArray = new int[] { 65, 65, 65, 170, 65 };
             }
             else if (bShowFontNumber)
             {
