@@ -1489,6 +1489,8 @@ namespace TeldaDor
 					else
 					{
 						Trace.WriteLineIf(TrcSwitch.TraceInfo, "[MainForm.DevConnect] Connect To No Mirage3rd");
+
+						lResult = FdSDKIF.SDKConnect( fdInfo.cls_lSDKv2, fdDevInfo, fdDevInfo.IpAddress, userName, password);
 					}
 					retryDlg.Close();
 				}
