@@ -35,7 +35,7 @@ namespace TeldaDor
         private string macAddress;
 		private uint optFlags;
 		private uint attribute;
-		private int port;
+		private int port = 9100;			// raw print port; the plug-in takes the host's RawPort
 		private string sysOid;
         private Boolean ooxmlFlags;
 		private Boolean hddLessFlags;
