@@ -1626,6 +1626,12 @@ namespace TeldaDor
             // The common form style is applied at load, after the constructor has already started
             // the worker.
             FdComFunc.InitFormStyle(this);
+            // A worker that ended before the dialog was shown set DialogResult on a form that was
+            // not modal yet, which closes nothing under Mono; set again now, it closes the dialog.
+            if (this.DialogResult != DialogResult.None)
+            {
+                this.DialogResult = this.DialogResult;
+            }
         }
 
         // ========================================
