@@ -87,7 +87,6 @@ namespace TeldaDor
 		/// </summary>
         private System.ComponentModel.IContainer components;
         public static bool bPlugInStart;
-        public static bool bVer2or1;
         public static bool bInRoleUser;
         private ListView AddFontFormListView;
         private Button ClearAllDelFontListButton;
@@ -1196,10 +1195,11 @@ namespace TeldaDor
 					+ (System.Environment.TickCount - start_time) );
 
 				// Read stored data
-                if (!bVer2or1)
+                if (!PluginGui.BaseForm.bVer2or1)
                 {
                     // bVer2or1 selects the source of stored data. When false, data comes from the
-                    // bin file; when true, it comes from the registry key, and the default info is
+                    // bin file; when true (FdBinData found BinData values in the registry key, where
+                    // every save writes), it comes from the registry key, and the default info is
                     // loaded too.
                     fdInfo.BinData.GetFdDataToBinFile();
                     fdInfo.BinDataToDevInfoList();
