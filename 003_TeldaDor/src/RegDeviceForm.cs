@@ -125,9 +125,9 @@ namespace TeldaDor
 				//
 				InitializeComponent();
 				RegistryKey rk;
-				// The key is opened writable. Any exception here skips the rest of the
-				// constructor, leaving fdInfo and the list unset.
-				rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\SYVOZA JALNEVO\\PSDAV2", true);
+				// Read only: only the value names are read, and a writable open fails for a
+				// user who is not an administrator.
+				rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\SYVOZA JALNEVO\\PSDAV2", false);
 				if (rk != null)
 				{
 					string[] str = rk.GetValueNames();
