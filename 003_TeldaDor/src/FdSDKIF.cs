@@ -146,11 +146,39 @@ namespace TeldaDor
 				InputData.DiscoveryTarget.SettingParameter.Broadcast.Address = GetBroadcastAddress(devSrchInfo.IPAddress, devSrchInfo.SubnetMask);
 
 				Trace.WriteLineIf(trcSwitch.TraceInfo, string.Format("[FdSDKIF.SearchDev] DiscoveryType : {0}, Timeout : {1}", InputData.DiscoveryTarget.DiscoveryType, InputData.Timeout));
-				// Only the SEARCH debug path fills devInfoList. Without that flag nothing is added
-				// here and bResult stays true, so success does not mean any devices were found.
+				// Success does not mean any devices were found.
 				if ((MainForm.DbgFlags & (long)EnumDebugFlag.SEARCH) != 0)
 				{
 					bResult = Dummy_DevSearchSub(cls_lSDKv2, InputData, ref devInfoList);
+				}
+				else
+				{
+					// The SDK reports the devices found through CallbackDevDiscovery at the end of
+					// the search, which clears gCallBackFlg.
+					int errCode = 0;
+					gCallBackFlg = true;
+					DiscoveryTmp = null;
+					cls_lSDKv2.DiscoveryCallback += new DISCOVERY_CALLBACK(CallbackDevDiscovery);
+					bResult = cls_lSDKv2.Discovery_Device_Inf(InputData, ref errCode);
+					while (bResult && gCallBackFlg)
+					{
+						Thread.Sleep(DiscoveryWaitTime);
+					}
+					cls_lSDKv2.DiscoveryCallback -= new DISCOVERY_CALLBACK(CallbackDevDiscovery);
+					if (bResult && DiscoveryTmp != null)
+					{
+						cDiscoveredDeviceInf[] found;
+						short count;
+						DiscoveryTmp.__GetSearchInf(out found, out count);
+						for (int i = 0; i < count; i++)
+						{
+							FdDevInfo devInfo = new FdDevInfo();
+							devInfo.IpAddress = found[i].IPAddress;
+							devInfo.MacAddress = found[i].MacAddress;
+							devInfo.Attribute = FdDevInfo.FDATTR_SRCH;
+							devInfoList.Add(devInfo);
+						}
+					}
 				}
 
 				Trace.WriteLineIf(trcSwitch.TraceInfo, "[FdSDKIF.SearchDev] bResult = " + bResult);

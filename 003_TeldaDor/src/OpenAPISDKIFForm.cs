@@ -144,8 +144,8 @@ namespace TeldaDor
         /// <param name="uFlag">処理種別フラグ</param>
         private void ThreadStart(uint uFlag)
         {
-            // SDK_GET_SEARCHDEV, SDK_INITIALIZE and SDK_CONNECT have a layout in InitializeUI but
-            // start no worker here. Unknown flags start nothing either.
+            // SDK_INITIALIZE and SDK_CONNECT have a layout in InitializeUI but start no worker
+            // here. Unknown flags start nothing either.
             switch (uFlag)
             {
                 case SDK_DOWNLOAD_FONT:
@@ -162,6 +162,11 @@ namespace TeldaDor
                     thrdOpenAPISDK.Start();
                     break;
 
+                case SDK_GET_SEARCHDEV:
+                    thrdOpenAPISDK = new Thread(new ThreadStart(SeachDeviceThread));
+                    nThreadCount++;
+                    thrdOpenAPISDK.Start();
+                    break;
                 case SDK_DELETE_FONT:
                     thrdOpenAPISDK = new Thread(new ThreadStart(DeleteFontThread));
                     nThreadCount++;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 using DRADEVIO.OpenApiSDKv3.Outer.Struct;
 using DRADEVIO.OpenApiSDKv3.Inner.SoapInterface;
@@ -207,6 +208,30 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
         /// <returns>1:正常終了、0:異常終了</returns>
         public bool Discovery_Device_Inf(cDiscoveryDeviceInfIPData DiscoveryDeviceInfIPData, ref int errcode)
         {
+            // The search runs on its own thread for Timeout seconds. The devices found are reported
+            // at its end, all in one DiscoveryCallback with SearchEnd set.
+            Thread search = new Thread(() =>
+            {
+                cEventArgs_Discovery e = new cEventArgs_Discovery();
+                e.errcode = (int)eComErrorCode.Err_OK;
+                try
+                {
+                    e.__SetSearchInf(SnmpDiscovery.Search(DiscoveryDeviceInfIPData));
+                }
+                catch (Exception ex)
+                {
+                    debuglog(ex.Message);
+                    e.errcode = (int)eComErrorCode.Err_SDKInner;
+                }
+                e.SearchEnd = true;
+                if (DiscoveryCallback != null)
+                {
+                    DiscoveryCallback(this, e);
+                }
+            });
+            search.IsBackground = true;
+            search.Start();
+            errcode = (int)eComErrorCode.Err_OK;
             return true;
         }
 
