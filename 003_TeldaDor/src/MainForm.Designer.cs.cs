@@ -1278,7 +1278,7 @@ namespace TeldaDor
 							}
 							else
 							{
-								((FdDevInfo)fdInfo.DevInfoList[0]).Attribute |= FDDBG_SDK_SDK_SEARCH_DUMMY;
+								fdDevInfo.Attribute |= FDDBG_SDK_SDK_SEARCH_DUMMY;
 
 								// Login to device
 								if( !DevLogin( fdInfo.cls_lSDKv2, fdDevInfo, false, ref bAllflg ) )
@@ -1296,7 +1296,7 @@ namespace TeldaDor
 								}
 								else
 								{
-									((FdDevInfo)fdInfo.DevInfoList[0]).Attribute |= FDDBG_SDK_SDK_CONNECT_DUMMY;
+									fdDevInfo.Attribute |= FDDBG_SDK_SDK_CONNECT_DUMMY;
 
 									retryDlg.Close();
 
@@ -1357,7 +1357,7 @@ namespace TeldaDor
 
 										//Write Registry
 										fdInfo.BinData.SetFdDataToBinRegistryKey();
-										((FdDevInfo)fdInfo.DevInfoList[0]).Attribute |= 128u;
+										fdDevInfo.Attribute |= 128u;
 									}
 								}
 							}
