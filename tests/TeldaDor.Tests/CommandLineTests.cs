@@ -63,6 +63,7 @@ namespace TeldaDor.Tests
         static void NewProcess()
         {
             BaseForm.bVer2or1 = false;
+            MainForm.startupMode = MainForm.StartupMode.AddDelete;
             MainForm.fdInfo = new FdInfo();
         }
 

@@ -11,8 +11,8 @@ namespace TeldaDor.Tests
     /// The program's start, MainForm.Main on a normal launch: the mode dialog, then the main window in the chosen
     /// mode. The test answers the dialogs from Application.Idle: it checks the mode, clicks OK, notes the main
     /// window, closes it and answers Yes to the exit question. Main finds its string table in TeldaDor.exe, its
-    /// message file in the en folder beside TeldaDor.exe (copied here with it) and, with no HKLM settings here,
-    /// takes the code's defaults (English, no debug flags).
+    /// message file in the en folder beside TeldaDor.exe (copied here with it) and its HKLM settings in the
+    /// installation's registry files (test.runsettings), as the README's start does.
     /// </summary>
     public class StartTests
     {
