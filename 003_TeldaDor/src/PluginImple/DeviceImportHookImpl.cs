@@ -23,7 +23,7 @@ namespace TeldaDor.PluginImple
 			List<Bean> oldDataList = new List<Bean>();
 			// The key is opened read-only here just to check whether any value whose name starts
 			// with binKey exists before decoding.
-			RegistryKey swKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\SYVOZA JALNEVO\\Font Management Utility", false);
+			RegistryKey swKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\SYVOZA JALNEVO\\Font Management Utility", false);
 			if (swKey != null)
 			{
 				String[] valueNames = swKey.GetValueNames();
@@ -89,7 +89,7 @@ namespace TeldaDor.PluginImple
 		{
 			// The data is split across values named binKey plus a counter starting at 1, such as
 			// BinData1 and BinData2; every chunk but the last holds BINBUF_SIZE bytes.
-			RegistryKey swKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\SYVOZA JALNEVO\\Font Management Utility", true);
+			RegistryKey swKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\SYVOZA JALNEVO\\Font Management Utility", true);
 			if (swKey != null)
 			{
 				//レジストリからバイナリデータを取得
