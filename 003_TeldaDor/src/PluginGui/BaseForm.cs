@@ -399,8 +399,8 @@ namespace TeldaDor.PluginGui
                         // Otherwise the warning still opens with only the device fields set.
                         if (cls_lSDKv2.Get_DevSSLCertificate(ref ssl, ref resultCode) == 1)
                         {
-                            FSSLWarning.txtName.Text = ssl.tbsCertificateInf.Issuer;
-                            FSSLWarning.txtIssuerName.Text = ssl.tbsCertificateInf.Subject;
+                            FSSLWarning.txtName.Text = ssl.tbsCertificateInf.Subject;
+                            FSSLWarning.txtIssuerName.Text = ssl.tbsCertificateInf.Issuer;
                             // The validity shows as "notBefore - notAfter".
                             FSSLWarning.txtPeriod.Text = ssl.tbsCertificateInf.Validity.notBefore + " - " + ssl.tbsCertificateInf.Validity.notAfter;
                         }
@@ -438,6 +438,7 @@ namespace TeldaDor.PluginGui
             {
                 // Ver.2.1以降は、レジストリに格納された情報を取得する
                 this.fdInfo.BinData.GetBinRegistryKeyToFdData();
+                this.fdInfo.BinDataToDefaultInfo();
             }
             else
             {
