@@ -112,9 +112,14 @@ namespace TeldaDor
 		};
 		/// <summary>
 		/// DevConnect and DevLogin read this to decide whether a cancelled password dialog asks
-		/// about continuing.
+		/// about continuing. It is BaseForm.startupMode, from which FdInfo and OpenAPISDKIFForm
+		/// choose the font list of the mode.
 		/// </summary>
-		public static StartupMode startupMode = StartupMode.AddDelete;
+		public static StartupMode startupMode
+		{
+			get { return (StartupMode)PluginGui.BaseForm.startupMode; }
+			set { PluginGui.BaseForm.startupMode = (Common.StartupMode)value; }
+		}
 
 		// list view header sort state
 		static int FontListClickColumn		= -1;
