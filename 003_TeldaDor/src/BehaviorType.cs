@@ -16,15 +16,15 @@ namespace TeldaDor
     public enum FdExecFlags : int
     {
         /// <summary>
-        /// None is pinned to zero so a default-initialised field reads as no operation; the later
-        /// states follow in declaration order.
+        /// None is pinned to zero so a default-initialised field reads as no operation; the states
+        /// are bits, which the callers test with &amp; and combine with | and ~ (Import | Deleting).
         /// </summary>
         None = 0,     // なにもしない
-        Deleting,     // Deleting
-        Deleted,      // 削除完了
-        Adding,       // 追加中
-        Added,        // Added
-        Import,       // コレクティブ追加
+        Deleting = 1, // Deleting
+        Deleted = 2,  // 削除完了
+        Adding = 4,   // 追加中
+        Added = 8,    // Added
+        Import = 16,  // コレクティブ追加
     }
 
     /// <summary>
