@@ -4002,6 +4002,7 @@ namespace TeldaDor
 						{
 							ErrorJobListForm	errorJobListDlg = new ErrorJobListForm();
 							errorJobListDlg.ErrorCollection = errDetailList;
+							errorJobListDlg.IsAddOperate = true;
 							try
 							{
 								errorJobListDlg.ShowDialog(this);
@@ -4555,6 +4556,7 @@ namespace TeldaDor
 							else
 							{
 								OpenAPISDKIFForm	retryDlg = new OpenAPISDKIFForm(fdInfo, 2u);
+								retryDlg.IsBulkProcess = true;
 								retryDlg.ErrorJobEvent += new OpenAPISDKIFForm.ErrorJobToDeviceDelegete( errorJobToDeivceHandler );
 								result = retryDlg.ShowDialog();
 								retryDlg.Dispose();
