@@ -4202,7 +4202,7 @@ namespace TeldaDor
 					}
 					else
 					{
-					((FdDevInfo)fdInfo.DevInfoList[nIndex]).Attribute |= FDDBG_SDK_SDK_SEARCH_DUMMY;
+					devInfo.Attribute |= FDDBG_SDK_SDK_SEARCH_DUMMY;
 
 					// Login to device
 					if( !DevLogin( fdInfo.cls_lSDKv2, devInfo, false, ref bAllFlg ))
@@ -4217,7 +4217,7 @@ namespace TeldaDor
 					}
 					else
 					{
-					((FdDevInfo)fdInfo.DevInfoList[nIndex]).Attribute |= FDDBG_SDK_SDK_CONNECT_DUMMY;
+					devInfo.Attribute |= FDDBG_SDK_SDK_CONNECT_DUMMY;
 
 					sdkForm.Close();
 
@@ -4276,7 +4276,7 @@ namespace TeldaDor
 
 						fdInfo.ClearCurConDevInfo();
 
-						((FdDevInfo)fdInfo.DevInfoList[nIndex]).Attribute |= 128u;
+						devInfo.Attribute |= 128u;
 
 						// initialize
 						InitializeDelCollectivelyModeDelFontFormListView();
