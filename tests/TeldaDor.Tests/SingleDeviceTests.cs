@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using DeviceStandIn;
-using Microsoft.Win32;
 using Xunit;
 using ZenraRel;
 
@@ -20,141 +17,17 @@ namespace TeldaDor.Tests
     /// leaves it, clicks the window's buttons and menus, and answers the dialogs they open from Application.Idle.
     /// Select Device stores the device list in the user's registry key: the test keeps its values and puts them back.
     /// </summary>
-    public class SingleDeviceTests : IDisposable
+    public class SingleDeviceTests : MainWindowTests
     {
-        const string Sdk = "sdk", M3 = "mirage3rd";
-        static readonly string Devices = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devices");
-        readonly Dictionary<string, StandInPrinter> printers = new Dictionary<string, StandInPrinter>
-        {
-            { Sdk, new StandInPrinter(Path.Combine(Devices, Sdk), "127.0.0.1") },
-            { M3, new StandInPrinter(Path.Combine(Devices, M3), "127.0.0.2") },
-        };
-        readonly List<string> messages = new List<string>();
-        const string DataKey = @"SOFTWARE\SYVOZA JALNEVO\Font Management Utility";
-        readonly Dictionary<string, object> kept = new Dictionary<string, object>();
-
-        public SingleDeviceTests()
-        {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames()) kept[name] = key.GetValue(name);
-            }
-            foreach (StandInPrinter printer in printers.Values)
-            {
-                if (Directory.Exists(printer.JobFolder)) Directory.Delete(printer.JobFolder, true);
-                printer.Start();
-            }
-        }
-
-        public void Dispose()
-        {
-            // The sessions Select Device leaves open, closed as the program's exit closes them.
-            FdSDKIF.SDKDisConnect(MainForm.fdInfo.cls_lSDKv2);
-            FdSDKIF.M3SDKDisConnect(MainForm.fdInfo.m3_ISDKv2);
-            foreach (StandInPrinter printer in printers.Values) printer.Stop();
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames()) key.DeleteValue(name);
-                foreach (KeyValuePair<string, object> value in kept) key.SetValue(value.Key, value.Value);
-            }
-            MainForm.fdInfo.DevInfoList.Clear();
-            MainForm.fdInfo.DevFontInfoList.Clear();
-        }
-
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static void Click(object form, string button) { Get<Button>(form, button).PerformClick(); }
-
-        static void Type(object form, string textBox, string text) { Get<TextBox>(form, textBox).Text = text; }
-
-        static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        }
-
         /// <summary>
         /// A device as the register dialog leaves it (registered, its passwords as given), the only one in the list.
         /// </summary>
         static FdDevInfo Register(string kind, string openApiPassword, string adminPassword)
         {
-            FdDevInfo device = new FdDevInfo();
-            device.RegDevName = kind;
-            device.IpAddress = kind == Sdk ? "127.0.0.1" : "127.0.0.2";
-            device.OpenApiLoginName = "openapi";
-            device.OpenApiPassword = openApiPassword;
-            device.AdminPassword = adminPassword;
-            device.Attribute = FdDevInfo.FDATTR_REG;
+            FdDevInfo device = Device(kind, openApiPassword, adminPassword);
             MainForm.fdInfo.DevInfoList.Clear();
             MainForm.fdInfo.DevInfoList.Add(device);
             return device;
-        }
-
-        /// <summary>
-        /// Runs body on an STA thread with the main window made as Main makes it. answers says, by the dialog's type
-        /// name, what the user does in each dialog the program opens (once per dialog); message boxes are answered
-        /// with their first button and their texts kept in messages.
-        /// </summary>
-        void Run(Dictionary<string, Action<Form>> answers, Action<MainForm> body)
-        {
-            Exception error = null;
-            HashSet<Form> answered = new HashSet<Form>();
-            EventHandler idle = (sender, e) =>
-            {
-                Form[] forms = null;
-                while (forms == null)
-                {
-                    // A worker thread that closes its progress dialog changes the list meanwhile.
-                    try { forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !answered.Contains(f)).ToArray(); }
-                    catch (InvalidOperationException) { }
-                }
-                foreach (Form form in forms)
-                {
-                    Action<Form> answer;
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        answered.Add(form);
-                        messages.Add(Get<string>(form, "msgbox_text"));
-                        form.Controls.OfType<Button>().First().PerformClick();
-                    }
-                    else if (answers.TryGetValue(form.GetType().Name, out answer))
-                    {
-                        answered.Add(form);
-                        answer(form);
-                        // A dialog still open after the answer refused it: the user gives up.
-                        if (form.Visible && form.DialogResult == DialogResult.None) form.Close();
-                    }
-                }
-            };
-            Thread program = new Thread(() =>
-            {
-                try
-                {
-                    Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
-                    FdResource.Initialize();
-                    typeof(MainForm).Assembly.GetType("TeldaDor.FdTxtResource").GetMethod("Initialize").Invoke(null, new object[] { "en" });
-                    MainForm.startupMode = MainForm.StartupMode.AddDelete;
-                    MainForm.fdInfo.cls_lSDKv2.Initialize();
-                    using (MainForm main = new MainForm(true))
-                    {
-                        main.Show();
-                        Application.Idle += idle;
-                        body(main);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                Application.Idle -= idle;
-            });
-            program.IsBackground = true;
-            program.SetApartmentState(ApartmentState.STA);
-            program.Start();
-            Assert.True(program.Join(60000), "the program has not finished");
-            if (error != null) throw new Exception("in the program's thread", error);
         }
 
         /// <summary>
@@ -170,8 +43,6 @@ namespace TeldaDor.Tests
             Click(main, "ChangeDeviceButton");
         }
 
-        static Dictionary<string, Action<Form>> NoAnswers() { return new Dictionary<string, Action<Form>>(); }
-
         /// <summary>
         /// The list view for a choice of the combo box, as the user makes it: columns and the rows' cells.
         /// </summary>
@@ -182,22 +53,6 @@ namespace TeldaDor.Tests
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
             ListView list = Get<ListView>(main, "FontFormListView");
             return list.Columns.Count + ":" + string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Count));
-        }
-
-        byte[] Job(string kind, int number)
-        {
-            string file = Path.Combine(printers[kind].JobFolder, string.Format("{0:D4}.prn", number));
-            for (int i = 0; i < 50 && !File.Exists(file); i++) Thread.Sleep(100);
-            return File.ReadAllBytes(file);
-        }
-
-        static byte[] Expected(Func<Fnt2Data, string, long> make)
-        {
-            string file = Path.GetTempFileName();
-            make(new Fnt2Data(), file);
-            byte[] bytes = File.ReadAllBytes(file);
-            File.Delete(file);
-            return bytes;
         }
 
         [Theory]
