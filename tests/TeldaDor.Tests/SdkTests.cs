@@ -103,7 +103,7 @@ namespace TeldaDor.Tests
             Assert.True(new OpenApiSDKv3().Print_File(input, ref errcode));
             Assert.Equal(1, errcode);
             string received = null;
-            for (int i = 0; i < 50 && received == null; i++) { received = Directory.GetFiles(printer.JobFolder).FirstOrDefault(); System.Threading.Thread.Sleep(100); }
+            for (int i = 0; i < 50 && received == null; i++) { received = Directory.GetFiles(printer.JobFolder, "*.prn").FirstOrDefault(); System.Threading.Thread.Sleep(100); }
             Assert.Equal(File.ReadAllBytes(job), File.ReadAllBytes(received));
         }
     }
