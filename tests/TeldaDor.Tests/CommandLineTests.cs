@@ -118,7 +118,7 @@ namespace TeldaDor.Tests
             HashSet<Form> answered = new HashSet<Form>();
             EventHandler answer = (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !answered.Contains(f)).ToArray())
+                foreach (Form form in MainWindowTests.Shown().Where(f => !answered.Contains(f)))
                 {
                     Action<Form> act;
                     if (form.GetType().Name == "MessageBoxForm")

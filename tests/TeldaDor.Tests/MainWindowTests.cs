@@ -100,14 +100,7 @@ namespace TeldaDor.Tests
             HashSet<Form> answered = new HashSet<Form>();
             EventHandler idle = (sender, e) =>
             {
-                Form[] forms = null;
-                while (forms == null)
-                {
-                    // A worker thread that closes its progress dialog changes the list meanwhile.
-                    try { forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !answered.Contains(f)).ToArray(); }
-                    catch (InvalidOperationException) { }
-                }
-                foreach (Form form in forms)
+                foreach (Form form in Shown().Where(f => !answered.Contains(f)))
                 {
                     Action<Form> answer;
                     if (form.GetType().Name == "MessageBoxForm")
@@ -152,6 +145,18 @@ namespace TeldaDor.Tests
             program.Start();
             Assert.True(program.Join(60000), "the program has not finished");
             if (error != null) throw new Exception("in the program's thread", error);
+        }
+
+        /// <summary>
+        /// The windows open and shown. A worker thread that closes its progress dialog changes the list meanwhile.
+        /// </summary>
+        internal static Form[] Shown()
+        {
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray(); }
+                catch (InvalidOperationException) { }
+            }
         }
 
         protected static Dictionary<string, Action<Form>> NoAnswers() { return new Dictionary<string, Action<Form>>(); }

@@ -159,13 +159,7 @@ namespace TeldaDor.Tests
             HashSet<Form> answered = new HashSet<Form>();
             EventHandler idle = (sender, e) =>
             {
-                Form[] forms = null;
-                while (forms == null)
-                {
-                    try { forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !answered.Contains(f)).ToArray(); }
-                    catch (InvalidOperationException) { }
-                }
-                foreach (Form form in forms)
+                foreach (Form form in MainWindowTests.Shown().Where(f => !answered.Contains(f)))
                 {
                     Action<Form> answer;
                     if (form.GetType().Name == "MessageBoxForm")

@@ -115,7 +115,7 @@ namespace TeldaDor.Tests
             string[] loaded = null;
             EventHandler answer = (sender, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                Form top = MainWindowTests.Shown().LastOrDefault();
                 if (top is ChangeModeForm && top.DialogResult == DialogResult.None) top.AcceptButton.PerformClick();
                 else if (top is MainForm && loaded == null)
                 {
@@ -144,7 +144,7 @@ namespace TeldaDor.Tests
             HashSet<Form> busy = new HashSet<Form>();
             EventHandler play = (sender, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                Form top = MainWindowTests.Shown().LastOrDefault();
                 bool question = top != null && top.GetType().Name == "MessageBoxForm";
                 if (top == null || busy.Contains(top)) return;
                 if (next < steps.Length && (question ? steps[next].Item1 == typeof(MessageBox) : steps[next].Item1.IsInstanceOfType(top)))

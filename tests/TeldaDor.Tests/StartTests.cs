@@ -26,7 +26,7 @@ namespace TeldaDor.Tests
             int questions = 0;
             EventHandler answer = (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                foreach (Form form in MainWindowTests.Shown())
                 {
                     ChangeModeForm modeDialog = form as ChangeModeForm;
                     MainForm main = form as MainForm;
