@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZenraRel;
+using static TeldaDor.Tests.Ui;
 
 namespace TeldaDor.Tests
 {

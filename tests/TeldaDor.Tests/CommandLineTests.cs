@@ -4,12 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using DeviceStandIn;
-using Microsoft.Win32;
 using TeldaDor.PluginGui;
 using Xunit;
+using static TeldaDor.Tests.Ui;
 
 namespace TeldaDor.Tests
 {
@@ -22,8 +21,7 @@ namespace TeldaDor.Tests
     /// </summary>
     public class CommandLineTests : IDisposable
     {
-        const string DataKey = @"SOFTWARE\SYVOZA JALNEVO\Font Management Utility";
-        readonly Dictionary<string, object> kept = new Dictionary<string, object>();
+        readonly KeptUserKey userKey = new KeptUserKey(true);
         readonly string shared = Path.Combine(Path.GetTempPath(), "host-shared-" + Guid.NewGuid().ToString("N"));
         readonly string keptShared = Environment.GetEnvironmentVariable("HOST_SHARED_DATA");
         readonly StandInPrinter printer = new StandInPrinter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devices", "sdk"), "127.0.0.1");
@@ -34,14 +32,6 @@ namespace TeldaDor.Tests
 
         public CommandLineTests()
         {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames())
-                {
-                    kept[name] = key.GetValue(name);
-                    key.DeleteValue(name);
-                }
-            }
             Directory.CreateDirectory(shared);
             Environment.SetEnvironmentVariable("HOST_SHARED_DATA", shared);
             printer.Start();
@@ -52,11 +42,7 @@ namespace TeldaDor.Tests
             printer.Stop();
             Environment.SetEnvironmentVariable("HOST_SHARED_DATA", keptShared);
             Directory.Delete(shared, true);
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames()) key.DeleteValue(name);
-                foreach (KeyValuePair<string, object> value in kept) key.SetValue(value.Key, value.Value);
-            }
+            userKey.Dispose();
             NewProcess();
         }
 
@@ -65,11 +51,6 @@ namespace TeldaDor.Tests
             BaseForm.bVer2or1 = false;
             MainForm.startupMode = MainForm.StartupMode.AddDelete;
             MainForm.fdInfo = new FdInfo();
-        }
-
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         /// <summary>
@@ -118,7 +99,7 @@ namespace TeldaDor.Tests
             HashSet<Form> answered = new HashSet<Form>();
             EventHandler answer = (sender, e) =>
             {
-                foreach (Form form in MainWindowTests.Shown().Where(f => !answered.Contains(f)))
+                foreach (Form form in Shown().Where(f => !answered.Contains(f)))
                 {
                     Action<Form> act;
                     if (form.GetType().Name == "MessageBoxForm")
@@ -142,16 +123,12 @@ namespace TeldaDor.Tests
                     }
                 }
             };
-            Thread program = new Thread(() =>
+            OnStaThread(() =>
             {
                 Application.Idle += answer;
                 typeof(MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
                 Application.Idle -= answer;
-            });
-            program.IsBackground = true;
-            program.SetApartmentState(ApartmentState.STA);
-            program.Start();
-            Assert.True(program.Join(120000), "Main has not returned");
+            }, 120);
         }
 
         [Fact]

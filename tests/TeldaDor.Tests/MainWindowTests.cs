@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DeviceStandIn;
-using Microsoft.Win32;
-using Xunit;
-using ZenraRel;
+using static TeldaDor.Tests.Ui;
 
 namespace TeldaDor.Tests
 {
@@ -29,15 +25,10 @@ namespace TeldaDor.Tests
             { M3, new StandInPrinter(Path.Combine(Devices, M3), "127.0.0.2") },
         };
         protected readonly List<string> messages = new List<string>();
-        const string DataKey = @"SOFTWARE\SYVOZA JALNEVO\Font Management Utility";
-        readonly Dictionary<string, object> kept = new Dictionary<string, object>();
+        readonly KeptUserKey userKey = new KeptUserKey(false);
 
         protected MainWindowTests()
         {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames()) kept[name] = key.GetValue(name);
-            }
             foreach (StandInPrinter printer in printers.Values)
             {
                 if (Directory.Exists(printer.JobFolder)) Directory.Delete(printer.JobFolder, true);
@@ -51,27 +42,9 @@ namespace TeldaDor.Tests
             FdSDKIF.SDKDisConnect(MainForm.fdInfo.cls_lSDKv2);
             FdSDKIF.M3SDKDisConnect(MainForm.fdInfo.m3_ISDKv2);
             foreach (StandInPrinter printer in printers.Values) printer.Stop();
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames()) key.DeleteValue(name);
-                foreach (KeyValuePair<string, object> value in kept) key.SetValue(value.Key, value.Value);
-            }
+            userKey.Dispose();
             MainForm.fdInfo.DevInfoList.Clear();
             MainForm.fdInfo.DevFontInfoList.Clear();
-        }
-
-        protected static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        protected static void Click(object form, string button) { Get<Button>(form, button).PerformClick(); }
-
-        protected static void Type(object form, string textBox, string text) { Get<TextBox>(form, textBox).Text = text; }
-
-        protected static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
         /// <summary>
@@ -90,91 +63,28 @@ namespace TeldaDor.Tests
         }
 
         /// <summary>
-        /// Runs body on an STA thread with the main window made as Main makes it in the mode given. answers says, by
-        /// the dialog's type name, what the user does in each dialog the program opens (once per dialog); message
-        /// boxes are answered with their first button and their texts kept in messages.
+        /// Runs body with the main window made as Main makes it in the mode given, the dialogs answered as
+        /// Ui.Answering says.
         /// </summary>
         protected void Run(Dictionary<string, Action<Form>> answers, Action<MainForm> body, MainForm.StartupMode mode = MainForm.StartupMode.AddDelete)
         {
-            Exception error = null;
-            HashSet<Form> answered = new HashSet<Form>();
-            EventHandler idle = (sender, e) =>
+            Answering(answers, messages, () =>
             {
-                foreach (Form form in Shown().Where(f => !answered.Contains(f)))
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
+                FdResource.Initialize();
+                typeof(MainForm).Assembly.GetType("TeldaDor.FdTxtResource").GetMethod("Initialize").Invoke(null, new object[] { "en" });
+                MainForm.startupMode = mode;
+                MainForm.fdInfo.cls_lSDKv2.Initialize();
+                using (MainForm main = new MainForm(true))
                 {
-                    Action<Form> answer;
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        answered.Add(form);
-                        messages.Add(Get<string>(form, "msgbox_text"));
-                        form.Controls.OfType<Button>().First().PerformClick();
-                    }
-                    else if (answers.TryGetValue(form.GetType().Name, out answer))
-                    {
-                        answered.Add(form);
-                        answer(form);
-                        // A dialog still open after the answer refused it: the user gives up.
-                        if (form.Visible && form.DialogResult == DialogResult.None) form.Close();
-                    }
+                    main.Show();
+                    body(main);
                 }
-            };
-            Thread program = new Thread(() =>
-            {
-                try
-                {
-                    Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
-                    FdResource.Initialize();
-                    typeof(MainForm).Assembly.GetType("TeldaDor.FdTxtResource").GetMethod("Initialize").Invoke(null, new object[] { "en" });
-                    MainForm.startupMode = mode;
-                    MainForm.fdInfo.cls_lSDKv2.Initialize();
-                    using (MainForm main = new MainForm(true))
-                    {
-                        main.Show();
-                        Application.Idle += idle;
-                        body(main);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                Application.Idle -= idle;
-            });
-            program.IsBackground = true;
-            program.SetApartmentState(ApartmentState.STA);
-            program.Start();
-            Assert.True(program.Join(60000), "the program has not finished");
-            if (error != null) throw new Exception("in the program's thread", error);
-        }
-
-        /// <summary>
-        /// The windows open and shown. A worker thread that closes its progress dialog changes the list meanwhile.
-        /// </summary>
-        internal static Form[] Shown()
-        {
-            while (true)
-            {
-                try { return Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray(); }
-                catch (InvalidOperationException) { }
-            }
+            }, 60);
         }
 
         protected static Dictionary<string, Action<Form>> NoAnswers() { return new Dictionary<string, Action<Form>>(); }
 
-        protected byte[] Job(string kind, int number)
-        {
-            string file = Path.Combine(printers[kind].JobFolder, string.Format("{0:D4}.prn", number));
-            for (int i = 0; i < 50 && !File.Exists(file); i++) Thread.Sleep(100);
-            return File.ReadAllBytes(file);
-        }
-
-        protected static byte[] Expected(Func<Fnt2Data, string, long> make)
-        {
-            string file = Path.GetTempFileName();
-            make(new Fnt2Data(), file);
-            byte[] bytes = File.ReadAllBytes(file);
-            File.Delete(file);
-            return bytes;
-        }
+        protected byte[] Job(string kind, int number) { return Ui.Job(printers[kind].JobFolder, number); }
     }
 }

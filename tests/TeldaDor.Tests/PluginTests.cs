@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Threading.Tasks;
@@ -14,11 +13,11 @@ using System.Windows.Forms;
 using DeviceStandIn;
 using DRADEVIO.bt.psda.Core.DataContainer.BeanDefine;
 using DRADEVIO.bt.psda.Core.PluginAppInterface.pluginInterface;
-using Microsoft.Win32;
 using TeldaDor.PluginGui;
 using TeldaDor.PluginImple;
 using Xunit;
 using ZenraRel;
+using static TeldaDor.Tests.Ui;
 
 namespace TeldaDor.Tests
 {
@@ -31,12 +30,11 @@ namespace TeldaDor.Tests
     /// </summary>
     public class PluginTests : IDisposable
     {
-        const string DataKey = @"SOFTWARE\SYVOZA JALNEVO\Font Management Utility";
         const string Extension = "FontManagement";
         static readonly string Base = AppDomain.CurrentDomain.BaseDirectory;
         readonly string folder = Path.Combine(Path.GetTempPath(), "PluginTests-sdk");
         readonly StandInPrinter printer;
-        readonly Dictionary<string, object> kept = new Dictionary<string, object>();
+        readonly KeptUserKey userKey = new KeptUserKey(true);
         readonly List<string> events = new List<string>();
         readonly List<string> messages = new List<string>();
         readonly IPlugin plugin;
@@ -45,14 +43,6 @@ namespace TeldaDor.Tests
 
         public PluginTests()
         {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames())
-                {
-                    kept[name] = key.GetValue(name);
-                    key.DeleteValue(name);
-                }
-            }
             BaseForm.bVer2or1 = false;
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             foreach (string file in Directory.GetFiles(Path.Combine(Base, "devices", "sdk"), "*", SearchOption.AllDirectories))
@@ -75,11 +65,7 @@ namespace TeldaDor.Tests
         public void Dispose()
         {
             printer.Stop();
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames()) key.DeleteValue(name);
-                foreach (KeyValuePair<string, object> value in kept) key.SetValue(value.Key, value.Value);
-            }
+            userKey.Dispose();
             BaseForm.bVer2or1 = false;
         }
 
@@ -106,13 +92,6 @@ namespace TeldaDor.Tests
             openApi.SetValue("IsOpenApiPasswordSaved", true);
             return device;
         }
-
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static void Click(object form, string button) { Get<Button>(form, button).PerformClick(); }
 
         static ListViewItem Row(object form, string list, int column, string text)
         {
@@ -150,72 +129,16 @@ namespace TeldaDor.Tests
         }
 
         /// <summary>
-        /// Runs body on an STA thread. answers says, by the dialog's type name, what the user does in each window the
-        /// plug-in opens (once per window); message boxes are answered with their first button, their texts kept.
+        /// Runs body as the host does, the windows the plug-in opens answered as Ui.Answering says.
         /// </summary>
-        void Run(Dictionary<string, Action<Form>> answers, Action body)
-        {
-            Exception error = null;
-            HashSet<Form> answered = new HashSet<Form>();
-            EventHandler idle = (sender, e) =>
-            {
-                foreach (Form form in MainWindowTests.Shown().Where(f => !answered.Contains(f)))
-                {
-                    Action<Form> answer;
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        answered.Add(form);
-                        messages.Add(Get<string>(form, "msgbox_text"));
-                        form.Controls.OfType<Button>().First().PerformClick();
-                    }
-                    else if (answers.TryGetValue(form.GetType().Name, out answer))
-                    {
-                        answered.Add(form);
-                        answer(form);
-                        if (form.Visible && form.DialogResult == DialogResult.None) form.Close();
-                    }
-                }
-            };
-            Thread host = new Thread(() =>
-            {
-                try
-                {
-                    Application.Idle += idle;
-                    body();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                Application.Idle -= idle;
-            });
-            host.IsBackground = true;
-            host.SetApartmentState(ApartmentState.STA);
-            host.Start();
-            Assert.True(host.Join(90000), "the host has not finished");
-            if (error != null) throw new Exception("in the host's thread", error);
-        }
+        void Run(Dictionary<string, Action<Form>> answers, Action body) { Answering(answers, messages, body, 90); }
 
         static Dictionary<string, Action<Form>> Answers()
         {
             return new Dictionary<string, Action<Form>> { { "FSSLNone", form => Click(form, "btnOK_Acs") } };
         }
 
-        byte[] Job(int number)
-        {
-            string file = Path.Combine(printer.JobFolder, string.Format("{0:D4}.prn", number));
-            for (int i = 0; i < 50 && !File.Exists(file); i++) Thread.Sleep(100);
-            return File.ReadAllBytes(file);
-        }
-
-        static byte[] Expected(Func<Fnt2Data, string, long> make)
-        {
-            string file = Path.GetTempFileName();
-            make(new Fnt2Data(), file);
-            byte[] bytes = File.ReadAllBytes(file);
-            File.Delete(file);
-            return bytes;
-        }
+        byte[] Job(int number) { return Ui.Job(printer.JobFolder, number); }
 
         static byte[] DeleteJob(FdDevFontInfo font)
         {

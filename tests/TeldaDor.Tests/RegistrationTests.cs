@@ -10,6 +10,7 @@ using DeviceStandIn;
 using Microsoft.Win32;
 using TeldaDor.PluginGui;
 using Xunit;
+using static TeldaDor.Tests.Ui;
 using Step = System.Tuple<System.Type, System.Action<System.Windows.Forms.Form>>;
 
 namespace TeldaDor.Tests
@@ -24,29 +25,12 @@ namespace TeldaDor.Tests
     /// </summary>
     public class RegistrationTests : IDisposable
     {
-        const string DataKey = @"SOFTWARE\SYVOZA JALNEVO\Font Management Utility";
-        readonly Dictionary<string, object> kept = new Dictionary<string, object>();
+        readonly KeptUserKey userKey = new KeptUserKey(true);
         readonly List<string> madeKeys = new List<string>();
-
-        public RegistrationTests()
-        {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames())
-                {
-                    kept[name] = key.GetValue(name);
-                    key.DeleteValue(name);
-                }
-            }
-        }
 
         public void Dispose()
         {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(DataKey))
-            {
-                foreach (string name in key.GetValueNames()) key.DeleteValue(name);
-                foreach (KeyValuePair<string, object> value in kept) key.SetValue(value.Key, value.Value);
-            }
+            userKey.Dispose();
             foreach (string made in madeKeys) Registry.LocalMachine.DeleteSubKeyTree(made, false);
             NewProcess();
         }
@@ -87,24 +71,6 @@ namespace TeldaDor.Tests
         /// </summary>
         static Step Answer(int button) { return Tuple.Create(typeof(MessageBox), (Action<Form>)(f => f.Controls.OfType<Button>().ElementAt(button).PerformClick())); }
 
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static void Click(object form, string button) { Get<Button>(form, button).PerformClick(); }
-
-        static void Type(object form, string textBox, string text) { Get<TextBox>(form, textBox).Text = text; }
-
-        static void OnStaThread(Action body)
-        {
-            Thread program = new Thread(() => body());
-            program.IsBackground = true;
-            program.SetApartmentState(ApartmentState.STA);
-            program.Start();
-            Assert.True(program.Join(120000), "the program has not finished");
-        }
-
         /// <summary>
         /// A start of the program up to its main window (the mode dialog's first choice), which is then closed;
         /// returns the registered devices it loaded.
@@ -115,7 +81,7 @@ namespace TeldaDor.Tests
             string[] loaded = null;
             EventHandler answer = (sender, e) =>
             {
-                Form top = MainWindowTests.Shown().LastOrDefault();
+                Form top = Shown().LastOrDefault();
                 if (top is ChangeModeForm && top.DialogResult == DialogResult.None) top.AcceptButton.PerformClick();
                 else if (top is MainForm && loaded == null)
                 {
@@ -129,7 +95,7 @@ namespace TeldaDor.Tests
                 Application.Idle += answer;
                 typeof(MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
                 Application.Idle -= answer;
-            });
+            }, 120);
             return loaded;
         }
 
@@ -144,7 +110,7 @@ namespace TeldaDor.Tests
             HashSet<Form> busy = new HashSet<Form>();
             EventHandler play = (sender, e) =>
             {
-                Form top = MainWindowTests.Shown().LastOrDefault();
+                Form top = Shown().LastOrDefault();
                 bool question = top != null && top.GetType().Name == "MessageBoxForm";
                 if (top == null || busy.Contains(top)) return;
                 if (next < steps.Length && (question ? steps[next].Item1 == typeof(MessageBox) : steps[next].Item1.IsInstanceOfType(top)))
@@ -166,7 +132,7 @@ namespace TeldaDor.Tests
                     Get<MenuItem>(main, menuItem).PerformClick();
                     Application.Idle -= play;
                 }
-            });
+            }, 120);
             Assert.Equal(steps.Length, next);
         }
 

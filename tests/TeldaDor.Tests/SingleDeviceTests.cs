@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZenraRel;
+using static TeldaDor.Tests.Ui;
 
 namespace TeldaDor.Tests
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static TeldaDor.Tests.Ui;
 
 namespace TeldaDor.Tests
 {
@@ -26,7 +26,7 @@ namespace TeldaDor.Tests
             int questions = 0;
             EventHandler answer = (sender, e) =>
             {
-                foreach (Form form in MainWindowTests.Shown())
+                foreach (Form form in Shown())
                 {
                     ChangeModeForm modeDialog = form as ChangeModeForm;
                     MainForm main = form as MainForm;
@@ -51,17 +51,12 @@ namespace TeldaDor.Tests
                     }
                 }
             };
-            Thread program = new Thread(() =>
+            OnStaThread(() =>
             {
                 Application.Idle += answer;
                 typeof(MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
                 Application.Idle -= answer;
-            });
-            program.IsBackground = true;
-            program.SetApartmentState(ApartmentState.STA);
-            program.Start();
-
-            Assert.True(program.Join(60000), "Main has not returned");
+            }, 60);
             Assert.Equal(page, shownPage);
             Assert.Equal(caption, shownCaption);
             Assert.Equal("Font Management Utility", title);
