@@ -272,6 +272,7 @@ namespace TeldaDor
             this.MinimizeBox = false;
             this.Name = "OpenAPISDKIFForm";
             this.Load += new System.EventHandler(this.OpenAPISDKIFForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OpenAPISDKIFForm_FormClosing);
             this.ResumeLayout(false);
 
         }
@@ -1636,6 +1637,16 @@ namespace TeldaDor
             if (this.DialogResult != DialogResult.None)
             {
                 this.DialogResult = this.DialogResult;
+            }
+        }
+
+        private void OpenAPISDKIFForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closed by the Cancel button, Esc or the close box, not by a worker's OK: the worker
+            // stops at its next check of bCancelFlag and ends the run as cancelled.
+            if (this.DialogResult != DialogResult.OK)
+            {
+                bCancelFlag = true;
             }
         }
 

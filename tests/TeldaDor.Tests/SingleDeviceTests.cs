@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -119,6 +121,59 @@ namespace TeldaDor.Tests
             });
             Assert.Empty(messages);
             Assert.Equal(Expected((z, job) => z.ExchangeToDownloadData(font, job, eFileFormat.PCL5Font, (int)eDestination.RAM, controller, 1001)), Job(kind, 1));
+        }
+
+        /// <summary>
+        /// Cancel in the progress dialog while the first of two fonts is sent: the device's raw port opens once the
+        /// dialog is shown (the send is retried until then), and the dialog is cancelled once that font has gone, while
+        /// the worker waits to step the bar. The second font is not sent and the add ends as cancelled.
+        /// </summary>
+        [Fact]
+        public void CancelStopsTheAddAfterTheFontBeingSent()
+        {
+            string font = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "font.sfp");
+            Register(Sdk, "openapi", "12345678").RawPortNumber = 9101;
+            TcpListener rawPort = new TcpListener(IPAddress.Parse("127.0.0.1"), 9101);
+            Dictionary<string, Action<Form>> answers = NoAnswers();
+            answers["FontSettingForm"] = form =>
+            {
+                Type(form, "FontFileTextBox", font);
+                Click(form, "FontSettingOKButton");
+            };
+            // The progress dialog of the add, after those of Select Device.
+            answers["ConfirmAddFontForm"] = form =>
+            {
+                Click(form, "ConfirmAddFontOKButton");
+                answers["OpenAPISDKIFForm"] = progress =>
+                {
+                    rawPort.Start();
+                    SpinWait.SpinUntil(rawPort.Pending, 5000);
+                    Click(progress, "SDKIFCancelButton");
+                };
+            };
+            answers["AddFontForm"] = form =>
+            {
+                Click(form, "AddFontFormListButton");
+                Click(form, "AddFontFormListButton");
+                Click(form, "AddFontFormButton");
+            };
+            int jobs = 0;
+            try
+            {
+                Run(answers, main =>
+                {
+                    ChangeDevice(main, answers);
+                    Click(main, "AddFontFormButton");
+                    while (OpenAPISDKIFForm.thrdOpenAPISDK.IsAlive) Application.DoEvents();
+                });
+                for (; rawPort.Pending(); jobs++) rawPort.AcceptTcpClient().Close();
+            }
+            finally
+            {
+                rawPort.Stop();
+            }
+            Assert.Equal(1, jobs);
+            Assert.Equal(new[] { "The fonts and forms could not be added.\n\nRegistered name : sdk" }, messages);
         }
 
         [Theory]
