@@ -1174,7 +1174,7 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
             public short StartPrintPosition;
 
             /// <summary>0-99999999</summary>
-            public short DownloadFileID;
+            public long DownloadFileID;
         }
         /// <summary>
         /// Per-user total print limit.
