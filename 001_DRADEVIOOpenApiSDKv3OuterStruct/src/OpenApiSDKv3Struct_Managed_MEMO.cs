@@ -701,6 +701,7 @@ namespace DRADEVIO.OpenApiSDKv3.Outer.Struct {
                     if (pcStatusInf != System.IntPtr.Zero)
                     {
                         Marshal.FreeHGlobal(pcStatusInf);
+                        pcStatusInf = System.IntPtr.Zero;
                     }
                     pcStatusInf = Marshal.AllocHGlobal(Marshal.SizeOf(value));
                     Marshal.StructureToPtr(value, pcStatusInf, false);
@@ -764,6 +765,7 @@ namespace DRADEVIO.OpenApiSDKv3.Outer.Struct {
                     if (pcStatusParaInf != System.IntPtr.Zero)
                     {
                         Marshal.FreeHGlobal(pcStatusParaInf);
+                        pcStatusParaInf = System.IntPtr.Zero;
                     }
                     pcStatusParaInf = Marshal.AllocHGlobal(Marshal.SizeOf(value));
                     Marshal.StructureToPtr(value, pcStatusParaInf, false);
