@@ -35,6 +35,17 @@ namespace TeldaDor
                 // Get font name
                 string name = DbgLogIO.ToFontName(file, font.PdlType, font.FileType);
 
+                // A comma would split the name into two fields, so it is replaced.
+                if (name != null)
+                    name = name.Replace(',', '_');
+
+                // An empty name would be dropped on reading and shift every later field.
+                if (string.IsNullOrEmpty(name))
+                {
+                    Trace.WriteLineIf(trcSwitch.TraceError, "[DbgLogIO.OutDbgLog] Empty font name");
+                    return;
+                }
+
                 // Get font id
                 int id = Math.Abs(font.Id);
 
