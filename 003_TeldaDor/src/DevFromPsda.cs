@@ -48,12 +48,12 @@ namespace TeldaDor
             try
             {
                 this.fdPsda = new ArrayList();
-                // fdInfo and arDevInfoList are assigned only after the import returns. An
+                // fdInfo and arDevInfoList are assigned before the import runs. An
                 // exception there is only traced, and the form still opens with the devices
                 // imported before the failure.
-                GetPsdaImport(hc, ref this.fdPsda);     //プリントサーバ情報を得る
                 fdInfo = f;
                 arDevInfoList = ar;
+                GetPsdaImport(hc, ref this.fdPsda);     //プリントサーバ情報を得る
             }
             catch
             {
@@ -586,17 +586,17 @@ namespace TeldaDor
                     {
                         // Entries are major.minor separated by ';'. A device is kept only if some
                         // major is 2 or more, and every such version is recorded: 1.5;2.1;3.0
-                        // records 2.1 and 3.0. A trailing ';', a non-numeric part, or a kept entry
-                        // with no minor throws, which ends the whole import in the constructor's
-                        // catch.
+                        // records 2.1 and 3.0. An entry with an empty or non-numeric part, or
+                        // with no minor, is skipped.
                         verarr = verlst.Split(';');
                         foreach (string ver in verarr)
                         {
                             vnum = ver.Split('.');
-                            if (2 <= Convert.ToInt32(vnum[0]))
+                            if (int.TryParse(vnum[0], out ver1) && 2 <= ver1
+                                && 1 < vnum.Length && int.TryParse(vnum[1], out ver2))
                             {
                                 find = true;
-                                wFdInfo.AddOpenApiVerInfoList(Convert.ToInt32(vnum[0]), Convert.ToInt32(vnum[1]));
+                                wFdInfo.AddOpenApiVerInfoList(ver1, ver2);
                             }
                         }
                     }
