@@ -46,7 +46,7 @@ namespace TeldaDor
 			string base64String;
 			try
 			{
-				base64String = System.Convert.ToBase64String(utf8ByteArray, 0, utf8ByteArray.Length);
+				base64String = System.Convert.ToBase64String(utf8ByteArray);
 			}
 			catch(System.ArgumentNullException)
 			{
