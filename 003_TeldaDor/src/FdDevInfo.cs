@@ -354,6 +354,7 @@ namespace TeldaDor
 
             newDevInfo.ModelId = this.ModelId;
             newDevInfo.ooxmlFlags = this.ooxmlFlags;
+            newDevInfo.hddLessFlags = this.hddLessFlags;
             newDevInfo.SecurityMode = this.SecurityMode;
             return newDevInfo;
 		}
@@ -396,6 +397,7 @@ namespace TeldaDor
 
             this.ModelId = devInfo.ModelId;
             this.ooxmlFlags = devInfo.ooxmlFlags;
+            this.hddLessFlags = devInfo.hddLessFlags;
             this.SecurityMode = devInfo.SecurityMode;
         }
 
