@@ -149,13 +149,14 @@ namespace TeldaDor
 							AL_FontInfo.Add(fdFont);
 
 						}
-						// An exception inside the loop is caught here, so Import still returns 1
-						// with the entries parsed up to that point.
+						// An exception inside the loop is caught here, the reader is closed and
+						// the exception is rethrown, so Import returns 0.
 						rStm.Close();
 					}
 					catch
 					{
 						rStm.Close();
+						throw;
 					}
 				}
 				return 1;
@@ -295,6 +296,7 @@ namespace TeldaDor
 					catch
 					{
 						wStm.Close();
+						throw;
 					}
 				}
 				return 1;

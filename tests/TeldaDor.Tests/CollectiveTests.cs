@@ -149,6 +149,20 @@ namespace TeldaDor.Tests
         }
 
         /// <summary>
+        /// A list file whose second entry lacks its columns is refused whole: nothing is listed.
+        /// </summary>
+        [Fact]
+        public void AnImportListWithAShortEntryIsRefused()
+        {
+            File.WriteAllText(list, "Num,Language,Kind,FileName string,Id,Destination,Name\r\n2,,,,,,\r\n"
+                + ",1,1,,102,1,Sample Sans Bold\r\n,2,1\r\n");
+            answers["DialogForm"] = form => Choose(form, list);
+            Run(answers, main => Click(main, "ImportDelFontFormListButton"), MainForm.StartupMode.DeleteCollectively);
+            Assert.Equal(new[] { "The list could not be imported." }, messages);
+            Assert.Empty(MainForm.fdInfo.DevFontInfoList3);
+        }
+
+        /// <summary>
         /// A job a device refuses (its raw port closed) is listed after the run, under the add or the delete text;
         /// the other device still gets its job.
         /// </summary>
