@@ -1,5 +1,7 @@
 using System;
 using System.Net.Sockets;
+using System.Security;
+using System.Text;
 
 namespace TeldaDor
 {
@@ -118,16 +120,16 @@ namespace TeldaDor
             string SendData;
 
             // The SOAP header carries this instance's username and password on every call. Set
-            // UserName and Password before calling, or empty elements are sent. Parameter values
-            // are inserted as they are, with no escaping.
+            // UserName and Password before calling, or empty elements are sent. They are
+            // XML-escaped; the other parameter values are inserted as they are.
             ContentsHeader =
                 @"<?xml version=""1.0"" encoding=""UTF-8""?>"
               + @"<e:Envelope xmlns:e=""http://schemas.xmlsoap.org/soap/envelope/"" e:encodingStyle=""http://schemas.xmlsoap.org/soap/encoding/"">"
               + @"<e:Header>"
               + @"<me:AppReqHeader xmlns:me=""http://www.dradevio.com/Header/OpenAPI-1-0"">"
               + @"<ApplicationID>0</ApplicationID>"
-              + @"<UserName>" + username + @"</UserName>"
-              + @"<Password>" + password + @"</Password>"
+              + @"<UserName>" + SecurityElement.Escape(username) + @"</UserName>"
+              + @"<Password>" + SecurityElement.Escape(password) + @"</Password>"
               + @"<Version>"
               + @"<Major>1</Major>"
               + @"<Minor>0</Minor>"
@@ -144,7 +146,7 @@ namespace TeldaDor
             // The length is read from the finished body string, so every piece of the body must be
             // appended before this line. The header below carries this value, and the body must
             // not change after it is taken.
-            ContentsLength = ContentsHeader.Length;
+            ContentsLength = Encoding.UTF8.GetByteCount(ContentsHeader);
 
             // The header is built after the body so that its length is known. The SOAPACTION value
             // repeats ReqFuncName after '#', so it always matches the element name used in the
@@ -197,8 +199,8 @@ namespace TeldaDor
               + @"<e:Header>"
               + @"<me:AppReqHeader xmlns:me=""http://www.dradevio.com/Header/OpenAPI-1-0"">"
               + @"<ApplicationID>0</ApplicationID>"
-              + @"<UserName>" + username + @"</UserName>"
-              + @"<Password>" + password + @"</Password>"
+              + @"<UserName>" + SecurityElement.Escape(username) + @"</UserName>"
+              + @"<Password>" + SecurityElement.Escape(password) + @"</Password>"
               + @"<Version>"
               + @"<Major>1</Major>"
               + @"<Minor>0</Minor>"
@@ -209,14 +211,14 @@ namespace TeldaDor
               + @"<e:Body>"
               + @"<m:" + ReqFuncName + @" xmlns:m=""http://www.dradevio.com/service/OpenAPI-1-0"">"
               + @"<AuthUserType>BoxAdmin</AuthUserType>"
-              + @"<UserName>" + BoxAdmin + @"</UserName>"
-              + @"<Password>" + AdminPassword + @"</Password>"
+              + @"<UserName>" + SecurityElement.Escape(BoxAdmin) + @"</UserName>"
+              + @"<Password>" + SecurityElement.Escape(AdminPassword) + @"</Password>"
               + @"</m:" + ReqFuncName + @">"
               + @"</e:Body>"
               + @"</e:Envelope>";
             // The length comes from the complete body, including the admin name and password
             // inserted above. Anything added to the body later would not be counted in the header.
-            ContentsLength = ContentsHeader.Length;
+            ContentsLength = Encoding.UTF8.GetByteCount(ContentsHeader);
 
             Header =
                 @"POST /OpenAPI HTTP/1.1" + "\r\n"
@@ -257,8 +259,8 @@ namespace TeldaDor
               + @"<e:Header>"
               + @"<me:AppReqHeader xmlns:me=""http://www.dradevio.com/Header/OpenAPI-1-0"">"
               + @"<ApplicationID>0</ApplicationID>"
-              + @"<UserName>" + username + @"</UserName>"
-              + @"<Password>" + password + @"</Password>"
+              + @"<UserName>" + SecurityElement.Escape(username) + @"</UserName>"
+              + @"<Password>" + SecurityElement.Escape(password) + @"</Password>"
               + @"<Version>"
               + @"<Major>1</Major>"
               + @"<Minor>0</Minor>"
@@ -275,7 +277,7 @@ namespace TeldaDor
             // The length is taken after OpInfo is placed inside OperatorInfo. OpInfo is inserted
             // as raw markup, such as the Update block shown above, so its full text counts toward
             // the length.
-            ContentsLength = ContentsHeader.Length;
+            ContentsLength = Encoding.UTF8.GetByteCount(ContentsHeader);
 
             Header =
                 @"POST /OpenAPI HTTP/1.1" + "\r\n"
@@ -309,8 +311,8 @@ namespace TeldaDor
               + @"<e:Header>"
               + @"<me:AppReqHeader xmlns:me=""http://www.dradevio.com/Header/OpenAPI-1-0"">"
               + @"<ApplicationID>0</ApplicationID>"
-              + @"<UserName>" + username + @"</UserName>"
-              + @"<Password>" + password + @"</Password>"
+              + @"<UserName>" + SecurityElement.Escape(username) + @"</UserName>"
+              + @"<Password>" + SecurityElement.Escape(password) + @"</Password>"
               + @"<Version>"
               + @"<Major>1</Major>"
               + @"<Minor>0</Minor>"
@@ -336,7 +338,7 @@ namespace TeldaDor
             // The length is taken after Start and Length are turned into decimal text. A larger
             // index such as 100 adds characters compared with 0, so the value must be measured
             // from this final string.
-            ContentsLength = ContentsHeader.Length;
+            ContentsLength = Encoding.UTF8.GetByteCount(ContentsHeader);
 
             Header =
                 @"POST /OpenAPI HTTP/1.1" + "\r\n"

@@ -49,10 +49,8 @@ namespace DeviceStandIn
                 }
                 if (head != null)
                 {
-                    // FdM3HttpSoap counts Content-Length in characters, not bytes, so a body that is
-                    // shorter in characters is whole only once it ends with the envelope's end tag.
                     body = Encoding.UTF8.GetString(received.ToArray(), bodyStart, (int)received.Length - bodyStart);
-                    if (received.Length - bodyStart >= length && (body.Length >= length || body.TrimEnd().EndsWith("Envelope>")))
+                    if (received.Length - bodyStart >= length)
                     {
                         break;
                     }
