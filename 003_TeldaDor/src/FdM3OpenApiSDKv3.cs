@@ -157,7 +157,7 @@ namespace TeldaDor
             cOpenApiVersion[] getver = new cOpenApiVersion[1];
             getver[0].ProtocolVersion = new cComVersion();
             getver[0].ProtocolVersion.Major = 2;
-            getver[0].ProtocolVersion.Major = 0;
+            getver[0].ProtocolVersion.Minor = 0;
             oApiVerOPData.GetOpenApiVersionInf.SupportVersion.ArraySize = 1;
             oApiVerOPData.GetOpenApiVersionInf.SupportVersion.Version = getver;
 
