@@ -244,7 +244,7 @@ namespace TeldaDor
             {
                 int tmp = Convert.ToInt16(oidString[i]);
 
-                if (tmp != 43)
+                if (i != 0 || tmp != 43)
                 {
                     // A byte with the high bit set starts a multi-byte arc, decoded as in GetMIB
                     // with two or three bytes.
@@ -581,7 +581,7 @@ namespace TeldaDor
         {
             int retIndexVal = -1;
 
-            for (int i = 0; i < indexArray.Length; i++)
+            for (int i = 0; indexArray != null && i < indexArray.Length; i++)
             {
                 string strCmdStr = string.Format("{0}.{1}", mibBase, indexArray[i]);
                 string strGetMode = "get";
