@@ -73,16 +73,25 @@ namespace TeldaDor
                 return "Connection failed";
             }
 
-            mediumSocket.Send(SendBytes, SendBytes.Length, System.Net.Sockets.SocketFlags.None);
-
-            Int32 bytes = mediumSocket.Receive(ReceiveBytes, ReceiveBytes.Length, System.Net.Sockets.SocketFlags.None);
-            ReceiveString = encoding.GetString(ReceiveBytes, 0, bytes);
-
-            // Receive returns 0 only when the peer shuts down, which ends the loop.
-            while (bytes > 0)
+            System.Text.Decoder decoder = encoding.GetDecoder();
+            Char[] ReceiveChars = new Char[encoding.GetMaxCharCount(ReceiveBytes.Length)];
+            try
             {
-                bytes = mediumSocket.Receive(ReceiveBytes, ReceiveBytes.Length, System.Net.Sockets.SocketFlags.None);
-                ReceiveString = ReceiveString + encoding.GetString(ReceiveBytes, 0, bytes);
+                mediumSocket.Send(SendBytes, SendBytes.Length, System.Net.Sockets.SocketFlags.None);
+
+                Int32 bytes = mediumSocket.Receive(ReceiveBytes, ReceiveBytes.Length, System.Net.Sockets.SocketFlags.None);
+                ReceiveString = new String(ReceiveChars, 0, decoder.GetChars(ReceiveBytes, 0, bytes, ReceiveChars, 0, bytes == 0));
+
+                // Receive returns 0 only when the peer shuts down, which ends the loop.
+                while (bytes > 0)
+                {
+                    bytes = mediumSocket.Receive(ReceiveBytes, ReceiveBytes.Length, System.Net.Sockets.SocketFlags.None);
+                    ReceiveString = ReceiveString + new String(ReceiveChars, 0, decoder.GetChars(ReceiveBytes, 0, bytes, ReceiveChars, 0, bytes == 0));
+                }
+            }
+            finally
+            {
+                mediumSocket.Close();
             }
 
             return ReceiveString;
