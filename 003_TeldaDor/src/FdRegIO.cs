@@ -86,9 +86,12 @@ namespace TeldaDor
             RegistryKey reg = Registry.LocalMachine;
 
             // Each subkey under MfpRange is scanned, and the value name prefix decides the list,
-            // for example "OIDInclude2". A missing MfpRange key makes the foreach throw
-            // NullReferenceException.
+            // for example "OIDInclude2". A missing MfpRange key gives an empty list.
             RegistryKey mfpRangeRegistry = reg.OpenSubKey(RANGE_SUBKEY);
+            if (mfpRangeRegistry == null)
+            {
+                return registOidList;
+            }
 
             // 国際化対応用のサブキーを取得
             foreach (String subKey in mfpRangeRegistry.GetSubKeyNames())
@@ -124,6 +127,10 @@ namespace TeldaDor
             RegistryKey reg = Registry.LocalMachine;
 
             RegistryKey mfpRangeRegistry = reg.OpenSubKey(RANGE_SUBKEY);
+            if (mfpRangeRegistry == null)
+            {
+                return unregistOidList;
+            }
 
             // 国際化対応用のサブキーを取得
             foreach (String subKey in mfpRangeRegistry.GetSubKeyNames())
@@ -158,6 +165,10 @@ namespace TeldaDor
             RegistryKey reg = Registry.LocalMachine;
 
             RegistryKey mfpRangeRegistry = reg.OpenSubKey(RANGE_SUBKEY);
+            if (mfpRangeRegistry == null)
+            {
+                return registOapList;
+            }
 
             // 国際化対応用のサブキーを取得
             foreach (String subKey in mfpRangeRegistry.GetSubKeyNames())
@@ -192,6 +203,10 @@ namespace TeldaDor
             RegistryKey reg = Registry.LocalMachine;
 
             RegistryKey mfpRangeRegistry = reg.OpenSubKey(RANGE_SUBKEY);
+            if (mfpRangeRegistry == null)
+            {
+                return unregistOapList;
+            }
 
             // 国際化対応用のサブキーを取得
             foreach (String subKey in mfpRangeRegistry.GetSubKeyNames())
