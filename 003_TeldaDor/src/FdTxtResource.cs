@@ -112,6 +112,10 @@ namespace TeldaDor
             {
                 Trace.WriteLineIf(FdTxtResource.trcSwitch.TraceError, "[FdTxtResource.GetString] : Error = " + ex.ToString());
             }
+            catch (KeyNotFoundException ex)
+            {
+                Trace.WriteLineIf(FdTxtResource.trcSwitch.TraceError, "[FdTxtResource.GetString] : Error = " + ex.ToString());
+            }
 
 			return strMatcheString;
 		}
