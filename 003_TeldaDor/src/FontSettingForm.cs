@@ -409,7 +409,7 @@ namespace TeldaDor
 
                 // The cases follow full-list kind order. An unexpected index is traced and returns
                 // a null filter.
-                switch( FontKindComboBox.SelectedIndex )
+                switch( FontKindComboBox.SelectedIndex + ( SecurityMode ? nPSIdxAdjust : 0 ) )
                 {
                     case 0:
                     {
@@ -482,7 +482,7 @@ namespace TeldaDor
 
                     // The ID is filled from the file only for the PCL kinds, and only while ID
                     // item 0 is selected.
-                    if (FontKindComboBox.SelectedIndex == 0 || FontKindComboBox.SelectedIndex == 1)
+                    if (GetSelectedPdlType() == FdPdlType.PCL5)
                     {
                         if (FontIDComboBox.SelectedIndex == 0)
                         {
@@ -510,7 +510,7 @@ namespace TeldaDor
                         }
                     }
 
-                    if (FontKindComboBox.SelectedIndex == 0 || FontKindComboBox.SelectedIndex == 1)
+                    if (GetSelectedPdlType() == FdPdlType.PCL5)
                     {
                         if (0 < FontIDTextBox.Text.Length)
                         {
@@ -591,9 +591,9 @@ namespace TeldaDor
                     UInt16 id = 0;
                     bool bMinus = true;
 
-                    // Only the PCL kinds (index 0 and 1) carry an ID. Other kinds keep id 0, and
+                    // Only the PCL kinds carry an ID. Other kinds keep id 0, and
                     // bMinus stays true.
-                    if (FontKindComboBox.SelectedIndex == 0 || FontKindComboBox.SelectedIndex == 1)
+                    if (pdlType == FdPdlType.PCL5)
                     {
                         if (FontIDTextBox.Text.Length == 0)
                         {
@@ -746,7 +746,7 @@ namespace TeldaDor
         {
             try
             {
-                if (FontKindComboBox.SelectedIndex == 0 || FontKindComboBox.SelectedIndex == 1)	// PCL
+                if (GetSelectedPdlType() == FdPdlType.PCL5)	// PCL
                 {
                     if (stMode == StartupMode.AddDelete)
                     {
@@ -1153,9 +1153,7 @@ namespace TeldaDor
                 // editing.
                 if( FontIDComboBox.SelectedIndex == 0 )
                 {
-                    int nSelectedKind = FontKindComboBox.SelectedIndex;
-
-                    if(( nSelectedKind == 0 || nSelectedKind == 1 ))
+                    if( GetSelectedPdlType() == FdPdlType.PCL5 )
                     {
                         Fnt2Data fnt2Data = new Fnt2Data();
                         int nType = 0;
@@ -1324,7 +1322,7 @@ namespace TeldaDor
         private void CheckOKButtun()
         {
             // PCL kinds need both a file and an ID; the other kinds need only a file.
-            if (FontKindComboBox.SelectedIndex == 0 || FontKindComboBox.SelectedIndex == 1)
+            if (GetSelectedPdlType() == FdPdlType.PCL5)
             {
                 if (0 < FontIDTextBox.Text.Length && 0 < FontFileTextBox.Text.Length)
                 {
