@@ -232,6 +232,23 @@ namespace TeldaDor.Tests
             Assert.Equal(Login.Concat(new[] { "lock 0 off" }).Concat(Login).Concat(new[] { "lock 0 off", "exit 0" }), events);
         }
 
+        /// <summary>
+        /// Get from device cancelled: no device was locked or accessed, so none is reported released.
+        /// </summary>
+        [Fact]
+        public void FontBulkDeleteCancelledAtGetFromDeviceReleasesNoDevice()
+        {
+            Dictionary<string, Action<Form>> answers = Answers();
+            answers["BulkDeleteMainForm"] = form =>
+            {
+                Click(form, "RetrieveDeviceButton");
+                form.Close();
+            };
+            answers["GetDeviceInfoForm"] = form => Click(form, "GetDeviceInfoCancelButton");
+            Run(answers, () => Action("FontBulkDelete").Execute(null));
+            Assert.Equal(new[] { "exit 0" }, events);
+        }
+
         [Fact]
         public void ABulkActionIsRefusedWhileASingleDeviceWindowIsOpen()
         {

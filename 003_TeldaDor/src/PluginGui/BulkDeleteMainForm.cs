@@ -139,7 +139,7 @@ namespace TeldaDor.PluginGui
 		/// </summary>
 		private void RetrieveDeviceButton_Click(object sender, System.EventArgs e)
 		{
-			int nIndex = 0;
+			int nIndex = -1;
 
 			try
 			{
@@ -334,15 +334,18 @@ namespace TeldaDor.PluginGui
 			}
 			finally
 			{
-				FdDevInfo fdDevInfo = (FdDevInfo)this.fdInfo.DevInfoList[nIndex];
+				if( nIndex >= 0 )
+				{
+					FdDevInfo fdDevInfo = (FdDevInfo)this.fdInfo.DevInfoList[nIndex];
 
-				EndDeviceAccess( fdDevInfo,
-				                 (int)FdDeviceAccessStatus.Complete,
-				                 "",
-				                 "" );
+					EndDeviceAccess( fdDevInfo,
+					                 (int)FdDeviceAccessStatus.Complete,
+					                 "",
+					                 "" );
 
-				// PJLLock end/Biid end check
-				this.EndDeviceLock( fdDevInfo );
+					// PJLLock end/Biid end check
+					this.EndDeviceLock( fdDevInfo );
+				}
 			}
 		}
 
