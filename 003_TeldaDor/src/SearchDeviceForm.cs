@@ -188,6 +188,7 @@ namespace TeldaDor
 				// Clear removes the columns as well as the items, so the headers are added again
 				// below.
 				SearchDeviceListView.Clear();
+				addCnt = 0;
 
 				string[] lvchField = new string[5];
 				// Column 0 has no header text because it holds the check box. Column 4 holds the
