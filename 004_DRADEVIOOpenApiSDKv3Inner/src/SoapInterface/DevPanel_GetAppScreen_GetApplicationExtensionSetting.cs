@@ -23,8 +23,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 
         /// <summary>
         /// Returns -1 when the device acknowledges, -4 when it replies with a fault (stored in
-        /// m_Fault) and -7 when the request throws. The ack result does not depend on whether the
-        /// reply could be parsed.
+        /// m_Fault) and -7 when the request throws. An acknowledged reply that cannot be parsed
+        /// also returns -7.
         /// </summary>
         public int Execute(string reqAuthKey,ref cDevPanelGetAppScreenIPData InData, ref cDevPanelGetAppScreenOPDataForProxy OutData)
         {
@@ -43,9 +43,13 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 SoapInnerBase.xmllog("AppReqGetApplicationExtensionSetting Response", response);
                 if (CMessageUtility.IsAck(response, SoapInnerBase.m_MessageNamespace))
                 {
-                    // The parse result is ignored. A reply that fails to parse still returns -1,
-                    // and OutData may be left partly filled.
-                    GetResponseToObject(response,SoapInnerBase.m_MessageNamespace,ref OutData);
+                    // A reply that fails to parse returns -7, and OutData may be left partly
+                    // filled.
+                    if (!GetResponseToObject(response,SoapInnerBase.m_MessageNamespace,ref OutData))
+                    {
+                        SoapInnerBase.log("DevPanel_GetAppScreen_GetApplicationExtensionSetting", false);
+                        return -7;
+                    }
                     SoapInnerBase.log("DevPanel_GetAppScreen_GetApplicationExtensionSetting", true);
                 }
                 else
