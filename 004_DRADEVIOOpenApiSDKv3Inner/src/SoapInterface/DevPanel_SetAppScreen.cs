@@ -1,6 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
+using System.Security;
 
 using DRADEVIO.OpenApiSDKv3.Inner.Data;
 using DRADEVIO.OpenApiSDKv3.Outer.Struct;
@@ -133,7 +134,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 		}
 
 		/// <summary>
-		/// Field values are inserted without XML escaping, so '&lt;' or '&amp;' in Name would break
+		/// Name is XML-escaped before insertion, so '&lt;' or '&amp;' in Name does not break
 		/// the message.
 		/// </summary>
 		private string MakeXml_ApplicationInfo_BasicInfo(ref cDevPanelSetAppScreenIPDataForProxy InputData)
@@ -147,7 +148,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 						"</BasicInfo>";
 
 			object[] id = new object[] { 
-				InputData.AppInfoInner.AppInfo.AppInfoMini.Name,			// {0}
+				SecurityElement.Escape(InputData.AppInfoInner.AppInfo.AppInfoMini.Name),			// {0}
 				InputData.AppInfoInner.AppInfo.AppInfoMini.Entry,			// {1}
 				InputData.AppInfoInner.AppInfo.AppInfoMini.Index,			// {2}
 				InputData.AppInfoInner.AppInfo.AppInfoMini.AppType			// {3}
@@ -185,7 +186,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 				InputData.AppInfoInner.AppInfo.ManuSetup,						// {3}
 				InputData.AppInfoInner.AppInfo.SetupScrn.InfoGetType,			// {4}
 				InputData.AppInfoInner.AppInfoProxy.FirstScreenFlag,			// {5}
-				InputData.AppInfoInner.AppInfo.SetupScrn.ButtonName				// {6}
+				SecurityElement.Escape(InputData.AppInfoInner.AppInfo.SetupScrn.ButtonName)				// {6}
 			};
 
 			return String.Format(DisplayInfoXml, id);
@@ -215,8 +216,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 				InputData.AppInfoInner.AppInfo.CommType,							// {0}
 				InputData.AppInfoInner.AppInfo.AppCommOpenAPI.Certification,		// {1}
 				InputData.AppInfoInner.AppInfo.AppCommOpenAPI.CertificationType,	// {2}
-				InputData.AppInfoInner.AppInfo.AppCommOpenAPI.ID,					// {3}
-				InputData.AppInfoInner.AppInfo.AppCommOpenAPI.Password,				// {4}
+				SecurityElement.Escape(InputData.AppInfoInner.AppInfo.AppCommOpenAPI.ID),					// {3}
+				SecurityElement.Escape(InputData.AppInfoInner.AppInfo.AppCommOpenAPI.Password),				// {4}
 				InputData.AppInfoInner.AppInfo.AppCommOpenAPI.IP,					// {5}
 				InputData.AppInfoInner.AppInfo.AppCommOpenAPI.Port,					// {6}
 				InputData.AppInfoInner.AppInfo.AppCommOpenAPI.Version.Major,		// {7}
@@ -253,8 +254,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 				InputData.AppInfoInner.AppInfo.TransFTP.Proxy,					// {1}
 				InputData.AppInfoInner.AppInfo.TransFTP.Anonymous,				// {2}
 				InputData.AppInfoInner.AppInfo.TransFTP.Passive,				// {3}
-				InputData.AppInfoInner.AppInfo.TransFTP.ID,						// {4}
-				InputData.AppInfoInner.AppInfo.TransFTP.Password,				// {5}
+				SecurityElement.Escape(InputData.AppInfoInner.AppInfo.TransFTP.ID),						// {4}
+				SecurityElement.Escape(InputData.AppInfoInner.AppInfo.TransFTP.Password),				// {5}
 				InputData.AppInfoInner.AppInfo.TransFTP.Port,					// {6}
 				InputData.AppInfoInner.AppInfo.TransFTP.DataTxAddress,			// {7}
 				InputData.AppInfoInner.AppInfo.DataControlFile,				// {8}
@@ -287,7 +288,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 								"<Name>{1}</Name>" +
 							"</IndexInfo>",
 					InputData.AppInfoInner.AppInfo.AppAddrRoot.AppAddrScrn[i].Index,		// {0}
-					InputData.AppInfoInner.AppInfo.AppAddrRoot.AppAddrScrn[i].ButtonName	// {1}
+					SecurityElement.Escape(InputData.AppInfoInner.AppInfo.AppAddrRoot.AppAddrScrn[i].ButtonName)	// {1}
 					);
 			}
 			return String.Format(AddressIndexInfoXml,
