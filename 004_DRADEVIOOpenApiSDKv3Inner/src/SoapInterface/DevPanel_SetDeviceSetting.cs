@@ -46,10 +46,10 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 			)
 		{
 			string msgResp;
-			// Button names and fax default are inserted unescaped into the message.
+			// Button names are XML-escaped; the fax default is inserted as is.
 			string reqMsg = string.Format(MESSAGE, reqAuthKey, reqLockKey, 
-				InputData.DeviceSetting.ScanButtonName,
-				InputData.DeviceSetting.FaxButtonName, 
+				System.Security.SecurityElement.Escape(InputData.DeviceSetting.ScanButtonName),
+				System.Security.SecurityElement.Escape(InputData.DeviceSetting.FaxButtonName), 
 				InputData.DeviceSetting.FaxDefaultSetting);
 
 			// Unused numeric arguments of Request, always zero.
