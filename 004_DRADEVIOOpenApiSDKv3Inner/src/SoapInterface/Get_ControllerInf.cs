@@ -38,9 +38,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 		{
 			try
 			{
-				// The three queries run in this order and each swallows its own errors, so -1 is
-				// returned even when some or all of them fail, leaving those parts of OutputData
-				// unfilled.
+				// The three queries run in this order; a transport error or device fault in any of
+				// them ends Execute with -7, leaving the remaining parts of OutputData unfilled.
 				GetDeviceInfoDetail_System(_AuthKey, ref OutputData);
 				GetDeviceInfoDetail_ReportPrintList(_AuthKey, ref OutputData);
 				GetDeviceInfoDetail_PdlInfoList(_AuthKey, ref OutputData);
@@ -83,11 +82,13 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 				{
 					m_Fault = CMessageUtility.GetFault(msgResp, SoapInnerBase.m_MessageNamespace);
 					Debug.WriteLine(m_Fault.detail.Result.ErrorDetails);
+					throw new InvalidOperationException("AppReqGetDeviceInfoDetail System");
 				}
 			}
 			catch (Exception e)
 			{
 				Debug.WriteLine(e);
+				throw;
 			}
 		}
 
@@ -121,11 +122,13 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 				{
 					m_Fault = CMessageUtility.GetFault(msgResp, SoapInnerBase.m_MessageNamespace);
 					Debug.WriteLine(m_Fault.detail.Result.ErrorDetails);
+					throw new InvalidOperationException("AppReqGetDeviceInfoDetail ReportPrintList");
 				}
 			}
 			catch (Exception e)
 			{
 				Debug.WriteLine(e);
+				throw;
 			}
 		}
 
@@ -159,11 +162,13 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 				{
 					m_Fault = CMessageUtility.GetFault(msgResp, SoapInnerBase.m_MessageNamespace);
 					Debug.WriteLine(m_Fault.detail.Result.ErrorDetails);
+					throw new InvalidOperationException("AppReqGetDeviceInfoDetail PdlInfoList");
 				}
 			}
 			catch (Exception e)
 			{
 				Debug.WriteLine(e);
+				throw;
 			}
 		}
 
