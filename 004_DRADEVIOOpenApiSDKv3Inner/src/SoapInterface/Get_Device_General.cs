@@ -25,7 +25,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 
         /// <summary>
         /// Returns -1 once all four steps have run and -7 if an exception reaches this level. Each
-        /// step catches its own exceptions, so a failed request or a fault reply still returns -1.
+        /// step logs and passes on its exceptions, so a failed request returns -7; a fault reply still returns -1.
         /// Check m_Fault and the output fields to find out what was actually read.
         /// </summary>
         public Int32 Execute( String _AuthKey,
@@ -104,7 +104,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     // ｴﾝﾄﾘｰ-3-2-3 エラー情報をセットする。
                     m_Fault = CMessageUtility.GetFault(strresponse, SoapInnerBase.m_MessageNamespace);
                     // Assumes GetFault returns a fault with detail and Result set. If not, the
-                    // resulting exception is caught below and only logged.
+                    // resulting exception is caught below, logged and passed on.
                     Debug.WriteLine(m_Fault.detail.Result.ErrorDetails);
                 }
             }
@@ -112,6 +112,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             {
                 // 例外発生
                 Debug.WriteLine(e);
+                throw;
             }
         }
         #endregion
@@ -159,6 +160,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             {
                 // 例外発生
                 Debug.WriteLine(e);
+                throw;
             }
         }
         #endregion
@@ -206,6 +208,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             {
                 // 例外発生
                 Debug.WriteLine(e);
+                throw;
             }
         }
         #endregion
@@ -252,6 +255,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             {
                 // 例外発生
                 Debug.WriteLine(e);
+                throw;
             }
         }
         #endregion
