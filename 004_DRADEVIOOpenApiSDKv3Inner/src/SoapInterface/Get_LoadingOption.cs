@@ -74,10 +74,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 // xml解析
                 if (CMessageUtility.IsAck(_Responce, SoapInnerBase.m_MessageNamespace))
                 {
-                    // The reply is an acknowledgement, so it is parsed into OutputData. Most parse
-                    // errors are caught inside GetResponseNode, so Execute still returns -1 with
-                    // OutputData only partly filled. Only an error from LoadXml, which sits
-                    // outside that method's try, reaches the catch here and gives -7.
+                    // The reply is an acknowledgement, so it is parsed into OutputData. Any parse
+                    // error, including one from LoadXml, reaches the catch here and gives -7.
                     GetResponseNode(m_Response ,ref OutputData);
                 }
                 else
@@ -116,8 +114,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             // Parses the full response text again, independently of the check made in Execute.
             // Malformed XML throws here, before the try below, and so it reaches the caller.
             XmlDocument xml = new XmlDocument();
-            // LoadXml throws XmlException on malformed input. This is the only parse error that
-            // escapes this method.
+            // LoadXml throws XmlException on malformed input.
             xml.LoadXml(xmlMessage);
 
             // Declared outside the try so the catch can reset it.
@@ -205,23 +202,19 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     // at their default values. For example, ArraySize 3 with two Tray elements
                     // leaves Tray[2] at its default.
                     OutputData.LoadingOption.Input.TrayList.Tray = new cTrayUnit[OutputData.LoadingOption.Input.TrayList.ArraySize];
-                    // Collects the Tray elements only to drive the loop count. The field values
-                    // are read through document-wide queries indexed by i.
+                    // Collects the Tray elements. Each tray's field values are read from its own
+                    // element.
                     XmlNodeList tempNode = result.SelectNodes("//Option/Input/TrayList/Tray");
-                    // i is both the position in the output array and the index into each
-                    // document-wide node list. The two stay in step only while every tray carries
-                    // every field.
+                    // i is the position in the output array.
                     int i = 0;
                     // If there are more Tray elements than ArraySize, writing Tray[i] throws
                     // IndexOutOfRangeException. That stops the filling and skips every field after
                     // the tray list.
                     foreach (XmlNode node in tempNode)
                     {
-                        // The path begins with //, so it runs from the document root and not from
-                        // this tray. Item(i) then picks the i-th TrayID in the whole document. If
-                        // one tray lacks TrayID, later trays read their neighbour's value, and the
-                        // last one gets null and throws.
-                        string _TrayID = node.SelectNodes("//Tray/TrayID/text()").Item(i).Value;
+                        // The path is relative to this tray, so each tray reads only its own
+                        // TrayID. An empty element gives an empty string.
+                        string _TrayID = node.SelectSingleNode("TrayID").InnerText;
                         switch(_TrayID)
                         {
                             case "Auto":
@@ -257,9 +250,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                 break;
                         }
 
-                        // Same document-wide lookup by position as TrayID. A tray without Type
-                        // shifts the values for every later tray.
-                        string _Type = node.SelectNodes("//Tray/Type/text()").Item(i).Value;
+                        // Read from this tray, the same as TrayID.
+                        string _Type = node.SelectSingleNode("Type").InnerText;
                         switch(_Type)
                         {
                             case "FixedTray":
@@ -286,9 +278,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                 break;
                         }
 
-                        // Document-wide lookup by position, so the size codes line up with trays
-                        // only when every tray has a PaperSize SizeCode.
-                        string _SizeCode = node.SelectNodes("//Tray/PaperSize/SizeCode/text()").Item(i).Value;
+                        // Read from this tray, the same as the other tray fields.
+                        string _SizeCode = node.SelectSingleNode("PaperSize/SizeCode").InnerText;
                         switch(_SizeCode)
                         {
                             // Each case matches the device's text exactly and case sensitively.
@@ -609,8 +600,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                 break;
                         }
 
-                        // Document-wide lookup by position, the same as the other tray fields.
-                        string _FeedDirection = node.SelectNodes("//Tray/PaperSize/FeedDirection/text()").Item(i).Value;
+                        // Read from this tray, the same as the other tray fields.
+                        string _FeedDirection = node.SelectSingleNode("PaperSize/FeedDirection").InnerText;
                         switch (_FeedDirection)
                         {
                             case "Lef" :
@@ -633,10 +624,10 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 
                         // Wide is required for every tray. Anything other than true or false
                         // throws and stops the filling.
-                        OutputData.LoadingOption.Input.TrayList.Tray[i].Wide = Boolean.Parse(node.SelectNodes("//Tray/Wide/text()").Item(i).Value);
+                        OutputData.LoadingOption.Input.TrayList.Tray[i].Wide = Boolean.Parse(node.SelectSingleNode("Wide").InnerText);
                                 
-                        // Document-wide lookup by position, the same as the other tray fields.
-                        string _MediaType = node.SelectNodes("//Tray/MediaType/text()").Item(i).Value;
+                        // Read from this tray, the same as the other tray fields.
+                        string _MediaType = node.SelectSingleNode("MediaType").InnerText;
                         switch(_MediaType)
                         {
                             case "Color":
@@ -744,10 +735,10 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                 
                         // Int16.Parse accepts any value that fits in a short. The range is not
                         // checked, so the field can hold values outside 0 to 100.
-                        OutputData.LoadingOption.Input.TrayList.Tray[i].CurrentLevel.LevelPer = Int16.Parse(node.SelectNodes("//Tray/CurrentLevel/LevelPer/text()").Item(i).Value);
+                        OutputData.LoadingOption.Input.TrayList.Tray[i].CurrentLevel.LevelPer = Int16.Parse(node.SelectSingleNode("CurrentLevel/LevelPer").InnerText);
 
-                        // Document-wide lookup by position, the same as the other tray fields.
-                        string _LevelState = node.SelectNodes("//Tray/CurrentLevel/LevelState/text()").Item(i).Value;
+                        // Read from this tray, the same as the other tray fields.
+                        string _LevelState = node.SelectSingleNode("CurrentLevel/LevelState").InnerText;
                         switch (_LevelState)
                         {
                             case "Empty":
@@ -769,7 +760,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                                 break;
                         }
 
-                        // Advances both the array slot and the node list index together.
+                        // Advances to the next array slot.
                         i++;
                     }
                     // Fields from here on are optional. Each one is written only when its node is
@@ -882,12 +873,13 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             }
             catch(Exception ex)
             {
-                // The parse error goes only to debug output. The caller is not told, and Execute
-                // still returns -1.
+                // The parse error is written to debug output and passed on, so Execute returns
+                // -7.
                 Debug.WriteLine(ex);
                 // Resetting the local variable has no effect on OutputData. Whatever was filled
                 // before the error stays in place.
                 result = null;
+                throw;
             }
         }
     }
