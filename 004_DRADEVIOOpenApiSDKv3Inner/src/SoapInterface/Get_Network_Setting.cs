@@ -49,6 +49,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 GetDeviceInfoDetail_MailSend(_AuthKey, ref OutputData);
                 GetDeviceInfoDetail_MailReceive(_AuthKey, ref OutputData);
                 GetDeviceInfoDetail_Slp(_AuthKey, ref OutputData);
+                GetDeviceInfoDetail_Ldap(_AuthKey, ref OutputData);
                 GetDeviceInfoDetail_OpenApi(_AuthKey, ref OutputData);
                 GetDeviceInfoDetail_Filtering(_AuthKey, ref OutputData);
                 GetDeviceInfoDetail_Ntp(_AuthKey, ref OutputData);
