@@ -30,8 +30,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
         /// <returns>0より以下はエラーコード</returns>
         public int Execute(string AuthKey, ref DRADEVIO.OpenApiSDKv3.Outer.Struct.cGetSystemConnection OutputData)
         {
-            // Every failure is swallowed inside GetSystemConnection, so this normally returns
-            // ERR_NONE even when the device refused the request.
+            // Failures inside GetSystemConnection, including a refused request, surface as
+            // exceptions here.
             try
             {
                 GetSystemConnection(AuthKey, ref OutputData);
@@ -75,15 +75,17 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 }
                 else
                 {
-                    // On a fault, OutputData is left untouched and the error is only written to
-                    // debug output.
+                    // On a fault, OutputData is left untouched and the error is reported to the
+                    // caller.
                     m_Fault = CMessageUtility.GetFault(response, SoapInnerBase.m_MessageNamespace);
                     Debug.WriteLine(m_Fault.detail.Result.ErrorDetails);
+                    throw new InvalidOperationException(command);
                 }
             }
             catch (Exception e)
             {
                 Debug.WriteLine(e);
+                throw;
             }
         }
 
@@ -120,6 +122,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             catch (Exception e)
             {
                 Debug.WriteLine(e);
+                throw;
             }
         }
     }
