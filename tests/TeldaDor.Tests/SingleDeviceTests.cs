@@ -292,6 +292,24 @@ namespace TeldaDor.Tests
         }
 
         /// <summary>
+        /// An administrator password holding the characters XML marks up (the SDK device's password set so) logs in
+        /// as any other: no password is asked for again and the device is read.
+        /// </summary>
+        [Fact]
+        public void APasswordWithMarkupCharactersLogsIn()
+        {
+            Get<Dictionary<string, string>>(printers[Sdk], "settings")["AdminPassword"] = "12<&>34";
+            FdDevInfo device = Register(Sdk, "openapi", "12<&>34");
+            int asked = 0;
+            Dictionary<string, Action<Form>> answers = NoAnswers();
+            answers["PasswordSettingForm"] = form => asked++;
+            Run(answers, main => ChangeDevice(main, answers));
+            Assert.Equal(0, asked);
+            Assert.Same(device, MainForm.fdInfo.GetCurConDevInfo());
+            Assert.NotEmpty(MainForm.fdInfo.DevFontInfoList);
+        }
+
+        /// <summary>
         /// A worker that ends before its progress dialog is shown (here a delete with nothing marked) still closes it.
         /// </summary>
         [Fact]

@@ -12,8 +12,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
     {
         private const string COMMAND = "AppReqLogin";
         /// <summary>
-        /// Logs in as the administrator user type; the password is inserted unescaped, so
-        /// characters such as &lt; or &amp; change the request.
+        /// Logs in as the administrator user type; the password is XML-escaped before it is
+        /// inserted.
         /// </summary>
         private const string MESSAGE = "<AppReqLogin><OperatorInfo><UserType>Admin</UserType><Password>{0}</Password></OperatorInfo><TimeOut>{1}</TimeOut></AppReqLogin>";
         /// <summary>
@@ -45,7 +45,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
         public int Execute(string sAdminPassword)
         {
             string sResponseMessage;
-            string sMessage = string.Format(MESSAGE, sAdminPassword, TIMEOUT);
+            string sMessage = string.Format(MESSAGE, System.Security.SecurityElement.Escape(sAdminPassword), TIMEOUT);
             int iTimeout = 0;
             int iConnectTimeoutWarning = 0;
 
