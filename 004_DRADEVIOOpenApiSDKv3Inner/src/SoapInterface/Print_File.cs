@@ -26,10 +26,14 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
         public DRADEVIO.OpenApiSDKv3.Inner.Data.CFault m_Fault = null;
 
         /// <summary>
-        /// Signalled by SendCallback after success or failure; it is never reset, so a second send
-        /// on this instance does not wait.
+        /// Signalled by SendCallback after success or failure; it is reset before each send.
         /// </summary>
         private ManualResetEvent m_SendDone = new ManualResetEvent(false);
+
+        /// <summary>
+        /// Set by SendCallback when the asynchronous send failed.
+        /// </summary>
+        private bool m_SendFailed;
 
         /// <summary>
         /// Holds the socket error code of the last failure; it is only written here.
@@ -46,9 +50,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             try
             {
                 ProcessCommandInner(InputData);
-                // Some failures in ProcessCommandInner just return instead of throwing, for
-                // example DNS errors or an address that is not valid, so ERR_NONE does not prove
-                // the file was sent.
+                // Failures in ProcessCommandInner throw, so ERR_NONE means the file was sent.
                 return SoapException.ERR_NONE;
             }
             catch (Exception e)
@@ -98,7 +100,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     catch (Exception e)
                     {
                         Debug.WriteLine(string.Format("RawSocketIf.ProcessCommand()  Resolve Error IPAddress={0}: {1}", SoapInnerBase.m_HostAddress, e.Message));
-                        return;
+                        throw new SoapException(SoapException.ErrorCode.SOAPERR_SENDFILE_SENDFAIL);
                     }
 
                     //ドメイン名を解決した結果をチェックし、IPv6のアドレスを優先して
@@ -149,7 +151,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     catch (Exception e)
                     {
                         Debug.WriteLine(string.Format("RawSocketIf.ProcessCommand()  Cannot Resolve: {0}", e.Message));
-                        return;
+                        throw new SoapException(SoapException.ErrorCode.SOAPERR_SENDFILE_SENDFAIL);
                     }
 
                 }
@@ -170,7 +172,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                     else
                     {
                         Debug.WriteLine("RawSocketIf.ProcessCommand()  SoapInnerBase.m_HostAddress is invalid!!");
-                        return;
+                        throw new SoapException(SoapException.ErrorCode.SOAPERR_SENDFILE_SENDFAIL);
                     }
                 }
 
@@ -264,9 +266,15 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 
             try
             {
+                m_SendDone.Reset();
+                m_SendFailed = false;
                 Send(client, binaryData);
                 // Waits with no timeout, so the call blocks until the callback runs.
                 m_SendDone.WaitOne();
+                if (m_SendFailed)
+                {
+                    throw new SoapException(SoapException.ErrorCode.SOAPERR_SENDFILE_SENDFAIL);
+                }
             }
             catch (Exception e)
             {
@@ -284,8 +292,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 throw new SoapException(SoapException.ErrorCode.SOAPERR_SENDFILE_SENDFAIL, e);
             }
 
-            // Reached even when the callback recorded a send error, so that case also ends as
-            // success.
+            // Reached only when the callback reported a successful send.
             client.Shutdown(SocketShutdown.Both);	/* 通信を止める */
             client.Close();
             client = null;
@@ -381,8 +388,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 }
 
                 Debug.WriteLine("RawSocketIf.SendCallback() NG: " + e.Message + "\n");
-                // Set on failure too so the waiting thread wakes; the error survives only in
-                // m_WsaLastError.
+                // Set on failure too so the waiting thread wakes; m_SendFailed reports the error.
+                m_SendFailed = true;
                 m_SendDone.Set();
             }
         }
