@@ -51,8 +51,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 {
                     GetFileInfo_OOXML(_AuthKey, InputData, ref OutputData);
                 }
-                // The worker methods catch their own exceptions, so transport or parse failures
-                // show up here as -1 rather than -7.
+                // The reply readers catch their own parse exceptions, so those show up here as -1;
+                // a request that throws, or malformed XML, reaches the catch below and gives -7.
                 return -1;
 
             }
@@ -120,6 +120,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             catch (Exception ex)
             {
                 Debug.WriteLine(ex);
+                throw;
             }
         }
         /// <summary>
@@ -131,7 +132,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             XmlDocument dataXMLDoc = new XmlDocument();
             // With no resolver, LoadXml does not fetch external DTDs or entities named in the
             // reply. LoadXml sits outside the try, so malformed XML throws to the caller, where it
-            // is logged.
+            // is logged and passed on, so Execute gives -7.
             dataXMLDoc.XmlResolver = null;
             dataXMLDoc.LoadXml(xmlMessage);
 
@@ -258,6 +259,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             catch (Exception ex)
             {
                 Debug.WriteLine(ex);
+                throw;
             }
         }
         /// <summary>
@@ -377,6 +379,7 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
             catch (Exception ex)
             {
                 Debug.WriteLine(ex);
+                throw;
             }
         }
         /// <summary>
