@@ -24,8 +24,8 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
 
 
         /// <summary>
-        /// Returns -1 after the dispatch whether or not the device acknowledged. Returns -8 only
-        /// when an exception escapes.
+        /// Returns -1 after the dispatch when the device acknowledged. Returns -8 when the request
+        /// fails, the device returns a fault reply or an exception escapes.
         /// </summary>
         public int Execute(string _AuthKey ,cGetFileInfMacroIPData InputData ,ref cGetFileInfMacroOPData OutputData)
         {
@@ -97,11 +97,13 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 {
                     m_Fault = CMessageUtility.GetFault(OutData, SoapInnerBase.m_MessageNamespace);
                     Debug.WriteLine(m_Fault.detail.Result.ErrorDetails);
+                    throw new InvalidOperationException("AppReqGetFileInfo returned a fault reply.");
                 }
             }
             catch (Exception ex)
             {
                 Debug.WriteLine(ex);
+                throw;
             }
         }
         /// <summary>
@@ -219,11 +221,13 @@ namespace DRADEVIO.OpenApiSDKv3.Inner.SoapInterface
                 {
                     m_Fault = CMessageUtility.GetFault(OutData, SoapInnerBase.m_MessageNamespace);
                     Debug.WriteLine(m_Fault.detail.Result.ErrorDetails);
+                    throw new InvalidOperationException("AppReqGetFileInfo returned a fault reply.");
                 }
             }
             catch (Exception ex)
             {
                 Debug.WriteLine(ex);
+                throw;
             }
         }
         /// <summary>
