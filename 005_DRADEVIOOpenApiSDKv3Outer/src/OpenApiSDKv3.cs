@@ -133,10 +133,10 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
             Logout LogoutCmd = new Logout();
             try
             {
-                // The result is always true once Execute returns, whatever code it gives; errcode
-                // holds the raw inner code, not converted.
+                // errcode holds the converted code, and only Err_OK counts as success.
                 errcode = LogoutCmd.Execute(Inner.SoapInnerBase.m_AuthKey);
-                return true;
+                errcode = (int)ConvInnerErr2APPErr(errcode);
+                return DetectReturnBlCode(errcode);
             }
             catch
             {
@@ -276,8 +276,8 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
             }
             catch
             {
-                // errcode here still holds whatever value it had before the exception, so the
-                // result depends on that earlier value.
+                // Any exception is reported as Err_SDKInner.
+                errcode = (int)eComErrorCode.Err_SDKInner;
                 if (errcode == (int)eComErrorCode.Err_OK)
                     return true;
                 return false;
@@ -303,6 +303,7 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
             }
             catch
             {
+                errcode = (int)eComErrorCode.Err_SDKInner;
                 if (errcode == (int)eComErrorCode.Err_OK)
                     return true;
                 return false;
@@ -384,17 +385,11 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
                 }
             }
 
-            // These arrays are built before Execute; the values read back from them after Execute
-            // are these same earlier values.
-            object[] iniData = new object[] { InputData, OutputData.AbbrParaInf };
-            object[] iniData2 = new object[] { OutputData.AbbrNo };
             try
             {
                 // Passes the session AuthKey and LockKey, so the device must be locked through
                 // Enter_DeviceLock first.
                 errcode = cmd.Execute(Inner.SoapInnerBase.m_AuthKey, Inner.SoapInnerBase.m_LockKey, InputData, ref OutputData);
-                OutputData.AbbrParaInf = (cAbbr)iniData[1];
-                OutputData.AbbrNo = Convert.ToInt16(iniData2[0]);
                 errcode = (int)ConvInnerErr2APPErr(errcode);
                 // The list counts are adjusted only on success or partial success; on failure
                 // OutputData is returned as Execute left it.
