@@ -278,8 +278,6 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
             {
                 // Any exception is reported as Err_SDKInner.
                 errcode = (int)eComErrorCode.Err_SDKInner;
-                if (errcode == (int)eComErrorCode.Err_OK)
-                    return true;
                 return false;
             }
         }
@@ -304,8 +302,6 @@ namespace DRADEVIO.OpenApiSDKv3.Outer
             catch
             {
                 errcode = (int)eComErrorCode.Err_SDKInner;
-                if (errcode == (int)eComErrorCode.Err_OK)
-                    return true;
                 return false;
             }
         }
