@@ -201,8 +201,9 @@ namespace TeldaDor
                     fs.Close();
                 }
 
-                // Delete
-                using (FileStream fs = File.Open(path, FileMode.Truncate, FileAccess.Write))
+                // Delete: the kept records are gathered first, and the log is rewritten only once
+                // they all are.
+                using (MemoryStream fs = new MemoryStream())
                 {
                     string message = Encoding.UTF8.GetString(byteData);
 
@@ -259,6 +260,7 @@ namespace TeldaDor
                                 fs.Write(data, 0, data.Length);
                             }
                         }
+                        File.WriteAllBytes(path, fs.ToArray());
                     }
                     
                     // Close
