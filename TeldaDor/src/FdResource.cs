@@ -225,11 +225,14 @@ namespace TeldaDor
             Trace.WriteLineIf(trcSwitch.TraceInfo, "[FdHelp.GetHeaderIntArrayOfFontListView] GetHeaderIntArrayOfFontListView");
             int[] iHeaderIntegerArray = null;
             // The width array has to line up with the header array: five widths for the five
-            // headers, six with the font number. When both flags are true the result is still six
-            // widths, while the header list has ten entries.
+            // headers, six with the font number, ten with the font number and the details.
             if (!bShowFontNumber && !bShowDetail)
             {
                 iHeaderIntegerArray = new int[] { 65, 65, 65, 170, 65 };
+            }
+            else if (bShowFontNumber && bShowDetail)
+            {
+                iHeaderIntegerArray = new int[] { 60, 60, 60, 140, 60, 60, 80, 80, 80, 80 };
             }
             else if (bShowFontNumber)
             {
@@ -262,7 +265,7 @@ namespace TeldaDor
                 rm.GetString("TeldaDor_String_MNLogLVHeader05"),
                 rm.GetString("TeldaDor_String_MNLogLVHeader09"),
                 rm.GetString("TeldaDor_String_MNLogLVHeader07"),
-                rm.GetString("MNLogLVHeader08")};
+                rm.GetString("TeldaDor_String_MNLogLVHeader08")};
             return sHeaderStringArray;
         }
 
