@@ -1383,7 +1383,7 @@ namespace TeldaDor
 				}
 
 				if( fdInfo.DevSrchInfoList == null )
-					fdInfo.DevSrchInfoList.Add( new FdDevSrchInfo() );
+					fdInfo.DevSrchInfoList = new ArrayList();
 				// An empty search list gets one default entry before the main form runs.
 				if( fdInfo.DevSrchInfoList.Count == 0 )
 					fdInfo.DevSrchInfoList.Add( new FdDevSrchInfo() );
